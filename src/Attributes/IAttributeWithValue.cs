@@ -1,0 +1,7 @@
+namespace GarriNix.Attributes
+{
+    public interface IAttributeWithValue<T>
+    {
+        T value { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace GarriNix.Commands
+{
+    public enum CommandsListCategory
+    {
+        None,
+        GlobalEvent,
+        TemporaryData,
+        Notice
+    }
+}

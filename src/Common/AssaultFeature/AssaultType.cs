@@ -1,0 +1,8 @@
+namespace GarriNix.Common.AssaultFeature
+{
+    public enum AssaultType
+    {
+        None,
+        AssaultResource,
+    }
+}

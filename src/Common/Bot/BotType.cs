@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Bot
+{
+    public enum BotType
+    {
+        None,
+        Leaderboard,
+        Map
+    }
+}

@@ -1,0 +1,10 @@
+namespace GarriNix.Common.Factions
+{
+    public enum FactionOfHero
+    {
+        None,
+        Centurions,
+        Judicators,
+        Scriptors,
+    }
+}

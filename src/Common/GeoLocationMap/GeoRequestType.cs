@@ -1,0 +1,9 @@
+namespace GarriNix.Common.GeoLocationMap
+{
+    public enum GeoRequestType
+    {
+        None,
+        FullInformation,
+        NewTilesOnly
+    }
+}

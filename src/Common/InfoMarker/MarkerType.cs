@@ -1,0 +1,8 @@
+namespace GarriNix.Common.InfoMarker
+{
+    public enum MarkerType
+    {
+        Global,
+        Local,
+    }
+}

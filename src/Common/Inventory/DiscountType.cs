@@ -1,0 +1,10 @@
+namespace GarriNix.Common.Inventory
+{
+    public enum DiscountType
+    {
+        None,
+        ParticularItem,
+        ItemCategory,
+        ItemRarity,
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Items.Component.Fight.Base
+{
+    public enum FightSkillComponentType
+    {
+        None,
+        Normal, // Обычный удар
+        Critical // Критический удар
+    }
+}

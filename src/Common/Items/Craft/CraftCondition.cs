@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Items.Craft
+{
+    public enum CraftCondition
+    {
+        None,
+        InProgress,
+        Completed
+    }
+}

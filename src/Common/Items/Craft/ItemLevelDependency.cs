@@ -1,0 +1,14 @@
+namespace GarriNix.Common.Items.Craft
+{
+    using GarriNix.Attributes;
+
+    public class ItemLevelDependency
+    {
+        public string itemId;
+        public int minLevel;
+
+        [Preserve]
+        public ItemLevelDependency() { }
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Items.Enums
+{
+    public enum ArmorType
+    {
+        Light,
+        Medium,
+        Heavy
+    }
+}

@@ -1,0 +1,10 @@
+namespace GarriNix.Common.Items.Enums
+{
+    public enum CheckForEquipResult
+    {
+        CanEquip,
+        CantEquip,
+        AlredyEquippedInSamePlace,
+        NeedToReEquipFromOther
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Items.Enums
+{
+    public enum HitType // Входящий или выходящий
+    {
+        None,
+        Incoming, // Входящий
+        Outcoming //Исходящий
+    }
+}

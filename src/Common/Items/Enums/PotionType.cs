@@ -1,0 +1,10 @@
+namespace GarriNix.Common.Items.Enums
+{
+    public enum PotionType
+    {
+        Health,
+        Mana,
+        Rage,
+        Status
+    }
+}

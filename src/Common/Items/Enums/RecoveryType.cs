@@ -1,0 +1,8 @@
+namespace GarriNix.Common.Items.Enums
+{
+    public enum RecoveryType
+    {
+        Health,
+        Mana
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Items.Enums
+{
+    public enum TargetType
+    {
+        Self,
+        Ally,
+        Enemy
+    }
+}

@@ -1,0 +1,10 @@
+namespace GarriNix.Common.Items.Enums
+{
+    public enum TransactionType
+    {
+        None,
+        Buy,   
+        BuyProgressive,  
+        Sell,      
+    }
+}

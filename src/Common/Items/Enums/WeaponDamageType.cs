@@ -1,0 +1,10 @@
+namespace GarriNix.Common.Items.Enums
+{
+    public enum WeaponDamageType
+    {
+        None,
+        Pricking,
+        Chopping,
+        Crushing
+    }
+}

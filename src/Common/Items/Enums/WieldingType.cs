@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Items.Enums
+{
+    public enum WieldingType
+    {
+        None,
+        OneHand,
+        TwoHand
+    }
+}

@@ -1,0 +1,8 @@
+namespace GarriNix.Common.Items
+{
+    public enum HeroShopSubValidationType
+    {
+        LastHeroWasReplaced,
+        PlayerHasMoreThanOneHeroes,
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Items
+{
+    public enum SpriteUsageType
+    {
+        None,
+        Fight,
+        Button,
+    }
+}

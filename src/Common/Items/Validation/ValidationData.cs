@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Items.Validation
+{
+
+    public abstract class ValidationData
+    {
+    }
+
+
+}

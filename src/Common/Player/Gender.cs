@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Player
+{
+    public enum Gender
+    {
+        None,
+        Male,
+        Female,
+    }
+}

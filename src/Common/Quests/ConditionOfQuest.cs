@@ -1,0 +1,10 @@
+namespace GarriNix.Common.Quests
+{
+    public enum ConditionOfQuest
+    {
+        NotStarted,
+        Processing,
+        Completed,
+        Closed
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Quests.Notification
+{
+    public enum QuestNotificationType
+    {
+        New,
+        Update,
+        Remove
+    }
+}

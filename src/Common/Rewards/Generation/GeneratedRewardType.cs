@@ -1,0 +1,10 @@
+namespace GarriNix.Common.Rewards.Generation
+{
+    public enum GeneratedRewardType
+    {
+        None,
+        Mob,
+        Chest,
+        Tunnel
+    }
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+using GarriNix.Attributes;
+using GarriNix.Common.Money;
+
+namespace GarriNix.Common.Shop
+{
+	public class CurrencyContainerProgressive : CurrencyContainer
+	{
+		//на сколько аддитивно будет расти
+		public double progressiveMultiplier;
+
+		[Preserve]
+		public CurrencyContainerProgressive()
+		{
+			progressiveMultiplier = 1;
+		}
+
+		/// <summary>
+		/// Combines entries of the same currency by summing counts and multipliers. The first entry
+		/// of each currency is reused and changed in place, so the input objects are modified.
+		/// </summary>
+		public static List<CurrencyContainerProgressive> MergeSimilar(List<CurrencyContainerProgressive> containers)
+		{
+			var merged = new List<CurrencyContainerProgressive>();
+			containers.ForEach(_ =>
+			{
+				var sameExists = merged.FirstOrDefault(x => x.currencyType == _.currencyType);
+				if (sameExists != null)
+				{
+					sameExists.progressiveMultiplier += _.progressiveMultiplier;
+					sameExists.count += _.count;
+				}
+				else
+				{
+					merged.Add(_);
+				}
+			});
+			return merged;
+		}
+
+		public int GetProgressivePrice(int times)
+		{
+			// Example: count 100, multiplier 0.5, times 2 gives 100 * (1 + 1) = 200. The cast
+			// truncates toward zero.
+			return (int) (this.count * (1 + times * this.progressiveMultiplier));
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace GarriNix.Common.Stats
+{
+    public enum DamageType
+    {
+        None,
+        Physical,
+        Fire,
+        Electric,
+        Cold,
+        Chaos,
+        Water,
+    }
+}

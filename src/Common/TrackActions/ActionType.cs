@@ -1,0 +1,9 @@
+namespace GarriNix.Common.TrackActions
+{
+    public enum ActionType
+    {
+        Login,
+        BoughtItem,
+        SoldItem
+    }
+}

@@ -1,0 +1,10 @@
+namespace GarriNix.Common.Tunnels
+{
+    public enum ChallengeType
+    {
+        CloseNodeWithoutConsumables,
+        CloseNodeWithoutType,
+        CloseTunnelInTime,
+        CloseNodeWithoutCrit,
+    }
+}

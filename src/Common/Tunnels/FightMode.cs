@@ -1,0 +1,8 @@
+namespace GarriNix.Common.Tunnels
+{
+    public enum FightMode
+    {
+        Default,
+        Wave,
+    }
+}

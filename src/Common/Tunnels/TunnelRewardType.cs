@@ -1,0 +1,11 @@
+namespace GarriNix.Common.Tunnels
+{
+    public enum TunnelRewardType
+    {
+        None,
+        Tunnel,
+        TunnelNode,
+        TunnelStar,
+        TunnelChallenge,
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarriNix.Common.Tutorial
+{
+    public enum TutorialType
+    {
+        None,
+        Hard,
+        Soft,
+    }
+}

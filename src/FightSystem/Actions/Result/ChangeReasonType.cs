@@ -1,0 +1,10 @@
+namespace GarriNix.FightSystem.Actions.Result
+{
+    public enum ChangeReasonType
+    {
+        None,
+        ItemUseCost,
+        Damage,
+        Buff
+    }
+}

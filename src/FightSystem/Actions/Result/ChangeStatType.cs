@@ -1,0 +1,9 @@
+namespace GarriNix.FightSystem.Actions.Result
+{
+    public enum ChangeStatType
+    {
+        None,
+        Point,
+        Percentage
+    }
+}

@@ -1,0 +1,10 @@
+namespace GarriNix.FightSystem
+{
+    public enum EnemyType
+    {
+        None,
+        Mob,
+        Bot,
+        RealPlayer
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarriNix.FightSystem
+{
+    public enum FightActionType
+    {
+        None,
+        Attack,
+        Defense
+    } // FightActionType
+}

@@ -1,0 +1,15 @@
+namespace GarriNix.FightSystem
+{
+    public enum FightStatusType
+    {
+        None,
+
+        StartingUp,
+
+        Playing,
+
+        Afk,
+
+        FinishedPlaying
+    }
+}

@@ -1,0 +1,11 @@
+namespace GarriNix.FightSystem
+{
+    public enum InviteReponseType
+    {
+        None,
+
+        AnswerOnInvite,
+
+        ReadyToStartFight
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarriNix.FightSystem
+{
+    public enum PvpState
+    {
+        None,
+        Free,
+        Busy
+    }
+}

@@ -1,0 +1,11 @@
+namespace GarriNix.FightSystem
+{
+    public enum ResultOfRequest
+    {
+        None,
+        Ok,
+        RoomIsFrozen,
+        Fail,
+        PlayerIdDead,
+    }
+}

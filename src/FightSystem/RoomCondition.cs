@@ -1,0 +1,19 @@
+namespace GarriNix.FightSystem
+{
+    public enum RoomCondition
+    {
+        None,
+
+        StartingUp,
+
+        ProcessingFight,
+
+        Frozen,
+
+        FightEndedSuccessfully,
+
+        FightEndedWithError,
+
+        Disposed
+    }
+}

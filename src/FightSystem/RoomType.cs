@@ -1,0 +1,11 @@
+namespace GarriNix.FightSystem
+{
+    public enum RoomType
+    {
+        None,
+
+        Fight,
+
+        Waiting
+    }
+}
