@@ -58,5 +58,10 @@ namespace GarriNix.Extension
                 // The conversion is done by the ListDictionary constructor.
                 return new ListDictionary<TKey, TValue>(source);
             }
+
+            public static bool CheckIfListIsNullOrEmpty<T>(this ListContainer<T> source) where T : class
+            {
+                return source?.itemList == null || source.itemList.Count == 0;
+            }
         }
     }

@@ -6,6 +6,10 @@ namespace GarriNix.FightSystem
 
         Fight,
 
-        Waiting
+        Waiting,
+
+        Invite,
+
+        Searching
     }
 }

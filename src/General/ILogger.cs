@@ -14,6 +14,6 @@ namespace GarriNix.General
         /// <summary>
         /// The context type names where the error was raised.
         /// </summary>
-        void LogError(Type context, string message, Exception e);
+        void LogError(Type context, string message, Exception e = null);
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GarriNix.Common.Statistics.Components;
 using GarriNix.Attributes;
 
 namespace GarriNix.Common.Admin

@@ -1,5 +1,4 @@
 using GarriNix.Attributes;
-using GarriNix.Common.Statistics.Components;
 using GarriNix.Extension;
 using GarriNix.FightSystem.Fightables;
 using GarriNix.General;

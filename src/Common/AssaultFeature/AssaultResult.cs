@@ -1,6 +1,4 @@
 using GarriNix.Attributes;
-using GarriNix.Common.Journal;
-using GarriNix.Common.Journal.Enums;
 using GarriNix.Common.Mobs;
 using GarriNix.Common.Rewards;
 using GarriNix.FightSystem.Fightables;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using GarriNix.Attributes;
 using GarriNix.Common.Mobs;
 using GarriNix.Common.Mobs.Generation.Parameters;
-using GarriNix.Opets;
 
 namespace GarriNix.Common.BossesOnMap
 {

@@ -1,4 +1,3 @@
-using GarriNix.Common.Items.Presets;
 using GarriNix.Common.Rewards;
 using GarriNix.Common.Money;
 using GarriNix.Common.Mobs;

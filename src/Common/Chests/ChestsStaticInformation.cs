@@ -1,7 +1,6 @@
 using System;
 using GarriNix.Common.Money;
 using GarriNix.Attributes;
-using GarriNix.Common.Items.SOClasses;
 
 namespace GarriNix.Common.Chests
 {

@@ -1,5 +1,4 @@
 using GarriNix.Attributes;
-using GarriNix.Common.PlayerPreview;
 
 namespace GarriNix.Common.Facebook
 {

@@ -14,7 +14,7 @@ namespace GarriNix.Common.Items
     /// </summary>
     public interface IItemContextData
     {
-        Inventory.Inventory Inventory { get; set; }
+        Inventory Inventory { get; set; }
         LevelData LevelData { get; set; }
         string NameOfPlayersHero { get; set; }
         List<string> NameOfCharactersInStore { get; set; }

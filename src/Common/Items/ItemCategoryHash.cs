@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Utility;
 
 using GarriNix.Common.Hash;
 using GarriNix.Common.Items.Component;

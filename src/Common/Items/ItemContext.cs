@@ -297,7 +297,7 @@ namespace GarriNix.Common.Items
 		{
 			if ( money != null && money.Count > 0 )
 			{
-				var moneyValueType = isInApp ? MoneyValueType.EarnedInApp : MoneyValueType.Earned;
+				var moneyValueType = isInApp ? MoneyValueType.Purchased : MoneyValueType.Earned;
 				var status = MakeTransaction( money, moneyValueType );
 				if ( !status )
 					throw new ItemContextException( "failed transaction" );

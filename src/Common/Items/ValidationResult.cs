@@ -15,7 +15,7 @@ namespace GarriNix.Common.Items
 		{
 		}
 
-		public ValidationResult( ValidationResultCode code, string msg )
+		public ValidationResult( ValidationResultCode code, string msg = null )
 		{
 			validationResultCode = code;
 			message = msg;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GarriNix.Common.Items.Levels;
 using GarriNix.Common.Money;
 using GarriNix.Attributes;
 

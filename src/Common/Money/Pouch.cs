@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GarriNix.Attributes;
 using GarriNix.Common.Items;
-using GarriNix.Common.Mail;
 using GarriNix.General;
 using GarriNix.Common.Items.Enums;
 using System.Linq;

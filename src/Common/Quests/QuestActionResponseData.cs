@@ -1,7 +1,5 @@
 using GarriNix.Attributes;
 
-using GarriNix.Common.Player.Notification;
-using GarriNix.Common.PlayerStat;
 using GarriNix.Common.Portals;
 using GarriNix.Protocol;
 

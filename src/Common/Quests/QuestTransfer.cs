@@ -1,6 +1,5 @@
 using GarriNix.Attributes;
 using GarriNix.Common.Localization;
-using GarriNix.Common.PlayerStat;
 
 namespace GarriNix.Common.Quests
 {

@@ -1,7 +1,6 @@
 using GarriNix.Common.Items;
 using GarriNix.Common.Mobs;
 using GarriNix.Common.Mobs.Generation.Parameters;
-using GarriNix.Common.PlayerStat;
 using GarriNix.Common.Rewards;
 
 namespace GarriNix.Common.Quests

@@ -24,5 +24,6 @@ namespace GarriNix.Common.Quests
         /// </summary>
         PlayerSoul,//Обработка захардкожена в клиенте
         PlayerAlive,//Обработка захардкожена в клиенте.
+        Hero,
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using GarriNix.Common.ArcapgeFeature.Stats.StatCalculation;
 
 namespace GarriNix.Common.Stats
 {

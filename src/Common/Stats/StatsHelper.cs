@@ -17,7 +17,7 @@ namespace GarriNix.Common.Stats
 	/// </summary>
 	public static class StatsHelper
 	{
-		public static Stat GetStatWithEquipment(IFightable fightable, StatCategory stat, DamageType damageType, Stats.StatsGeneration.FightStatsGenerationProvider statsGenerationProvider)
+		public static Stat GetStatWithEquipment(this IFightable fightable, StatCategory stat, DamageType damageType, Stats.StatsGeneration.FightStatsGenerationProvider statsGenerationProvider)
 		{
 			// Only the basic values of the current fight stats are read; item changes are applied
 			// again in CalculateStat.

@@ -74,8 +74,8 @@ namespace GarriNix.FightSystem.Core
             }
 
             return GetResultContainter(result, autoAttack 
-                                                   ? FightTurnType.ItemAttack
-                                                   : FightTurnType.SkillAttack, item?.identifier);
+                                                   ? FightTurnType.AutoAttack
+                                                   : FightTurnType.ItemUsed, item?.identifier);
         }
 
         public double GetFightStat(IFightable owner, StatCategory stat, DamageType type)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GarriNix.Attributes;
-using GarriNix.Common.Arena;
 using GarriNix.Common.Bot;
 using GarriNix.Common.Statistics;
 

@@ -17,7 +17,6 @@ using GarriNix.FightSystem.Actions.Other;
 using GarriNix.FightSystem.Actions.Passive;
 using GarriNix.FightSystem.Actions.Result;
 using GarriNix.FightSystem.Core;
-using GarriNix.FightSystem.Exceptions;
 using GarriNix.FightSystem.OvertimeEffects;
 using GarriNix.General;
 

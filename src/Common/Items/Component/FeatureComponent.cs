@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using GarriNix.Attributes;
 using GarriNix.Common.Items.Enums;
 using GarriNix.Common.Shop;
-using GarriNix.Core.Data;
 
 namespace GarriNix.Common.Items.Component
 {

@@ -1,5 +1,5 @@
 using GarriNix.Attributes;
-using GarriNix.Common.Items.Equip;
+using GarriNix.Common.Player;
 
 namespace GarriNix.Common.Items.Component
 {
@@ -9,7 +9,7 @@ namespace GarriNix.Common.Items.Component
 	[RegisteredComponent]
     public class RaceComponent : ItemComponent
     {
-        public Race race;
+        public RaceOfHero race;
 
         [Preserve]
         public RaceComponent()

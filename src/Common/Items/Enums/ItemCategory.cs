@@ -33,5 +33,7 @@ namespace GarriNix.Common.Items.Enums
         Notice,
         Tournament,
         Movie,
+        Artefact,
+        SkillPassive,
     }
 }

@@ -5,6 +5,7 @@ namespace GarriNix.Common.Items.Validation
     using System;
     using Common.Inventory;
     using Common.Items.Component;
+    using Common.Items.Craft;
     using Common.Items.Enums;
     using Common.Money;
     using GarriNix.General;

@@ -239,7 +239,7 @@ namespace GarriNix.Common.Mobs.Generation
             // empty one.
             if (inventoryItems != null && inventoryItems.Count > 0)
             {
-                var inventory = new Inventory();
+                var inventory = new Items.Inventory();
                 foreach (var itemInfo in inventoryItems)
                 {
                     inventory.AddToInventory(_itemProvider.GetItem(itemInfo.itemId), itemInfo.count);
@@ -300,7 +300,7 @@ namespace GarriNix.Common.Mobs.Generation
 
             if (inventoryItems != null && inventoryItems.Count > 0)
             {
-                var inventory = new Inventory();
+                var inventory = new Items.Inventory();
                 foreach (var itemInfo in inventoryItems)
                 {
                     inventory.AddToInventory(_itemProvider.GetItem(itemInfo.itemId), itemInfo.count);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using GarriNix.Attributes;
 using GarriNix.Common.Mobs.Generation;
-using GarriNix.Server;
 
 namespace GarriNix.Common.Portals.Generation
 {

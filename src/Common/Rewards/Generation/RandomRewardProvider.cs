@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GarriNix.Attributes;
 using GarriNix.Common.Chests;
+using GarriNix.Common.Items;
 using GarriNix.Common.Mobs;
 using GarriNix.Common.Money;
 using GarriNix.Common.Rewards.Generation.Parameters;
@@ -151,7 +152,7 @@ namespace GarriNix.Common.Rewards.Generation
             }
             catch (Exception e)
             {
-                _logger.LogError(typeof(RandomRewardProvider), e.ToText(), e);
+                _logger.LogError(typeof(RandomRewardProvider), e.ToString(), e);
             }
 
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using GarriNix.Attributes;
 using GarriNix.FightSystem.Fightables;
 using GarriNix.General;
-using GarriNix.Server;
 using System.Linq;
 
 namespace GarriNix.Common.Stats.StatsGeneration

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GarriNix.Attributes;
-using GarriNix.Common.GameConfigs;
 
 namespace GarriNix.Common.Stats.StatsGeneration
 {

@@ -68,7 +68,7 @@ namespace GarriNix.FightSystem.Network.AfterFight
 			foreach (var status in listOFightStatuses)
 			{
 				status.SetStatus(FightStatusType.FinishedPlaying,
-					string.Equals(status.deviceId, deviceId) ? ResultOfFight.Lost : ResultOfFight.Win);
+					string.Equals(status.deviceId, deviceId) ? ResultOfFight.Lost : ResultOfFight.Won);
 			}
 		}
 		

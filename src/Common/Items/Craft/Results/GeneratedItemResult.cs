@@ -5,7 +5,6 @@ namespace GarriNix.Common.Items.Craft.Results
     using GarriNix.Common.Items.Component;
     using GarriNix.Common.Items.Component.Craft;
     using GarriNix.Common.Items.Enums;
-    using GarriNix.Helpers;
 
     [RegisteredCraftResult]
     public class GeneratedItemResult : CraftResult
