@@ -20,5 +20,15 @@ namespace GarriNix.Common.Chests
 
         [GarriNix.Attributes.Preserve]
         public ChestInfoSave() { }
+
+        /// <summary>
+        /// The same chest: same tile, place, type and id on the tile; mimic lives and disposed
+        /// are its state and are not compared.
+        /// </summary>
+        public bool FullEqual(ChestInfoSave other)
+        {
+            return other != null && tileId == other.tileId && posX == other.posX && posY == other.posY
+                   && type == other.type && uniqueIdForTile == other.uniqueIdForTile;
+        }
     }
 }
