@@ -9,6 +9,7 @@ namespace GarriNix.Common.Items.Component.Fight
     /// </summary>
     public class FightStanceHitContainer
     {
+        public string identificator;
         public int hitNumber;
         public HitType type;
         public bool useOnEveryHit;
