@@ -139,5 +139,20 @@ namespace GarriNix.Tests
         }
 
         public static double Health(IFightable fighter) => fighter.GetCurrentFightStats().GetValue(StatCategory.Health);
+
+        /// <summary>The sum of the turn's Health changes on that target.</summary>
+        public static double HealthChange(FightTurnResult turn, string target)
+            => turn.results.Where(a => a.target == target && a.statChange?.affectedStat == StatCategory.Health).Sum(a => a.statChange.difference);
+
+        /// <summary>A core, a player with the items (and agility) and a "mob" of the same basic stats, at full health.</summary>
+        public static (FightCore core, PlayerFightData player, MobFightData mob) Fight(List<Item> equippedItems, double agility = 0,
+            SkillStanceComponentsContainer containers = null)
+        {
+            var core = Core(containers);
+            var player = Player(equippedItems, BasicStats(agility: agility));
+            var mob = Mob(MobUnit(BasicStats(agility: agility)));
+            core.SetupFightablesStartStats(new List<IFightable> { player, mob });
+            return (core, player, mob);
+        }
     }
 }

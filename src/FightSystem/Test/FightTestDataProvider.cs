@@ -484,7 +484,10 @@ public static Item GetFireIdolNew()
         /// </summary>
         public static Item GetSmallHealingPotion()
         {
-            var potion = new Item("small_healing_potion", ItemCategory.Potion);
+            var potion = new Item("small_healing_potion", ItemCategory.Potion)
+            {
+                identifier = "small_healing_potion"
+            };
             potion.AddComponent(new ActiveFightComponent { actionType = ComponentFightActionType.Heal, needsToBeUsed = true, fightStatChange = new FightStatChange { amount = 5, changeType = ChangeStatType.Point, affectedStat = StatCategory.Health, visualStatChangingType = VisualStatChangingType.Heal } });
             potion.AddComponent(new CooldownComponent { useRateInSeconds = 3 });
             potion.AddComponent(new CountableComponent { count = 10 });
@@ -505,7 +508,10 @@ public static Item GetFireIdolNew()
         /// </summary>
         public static Item GetHealingPotion()
         {
-            var potion = new Item("healing_potion", ItemCategory.Potion);
+            var potion = new Item("healing_potion", ItemCategory.Potion)
+            {
+                identifier = "healing_potion"
+            };
             potion.AddComponent(new ActiveFightComponent { actionType = ComponentFightActionType.Heal, needsToBeUsed = true, fightStatChange = new FightStatChange { amount = 50, changeType = ChangeStatType.Percentage, affectedStat = StatCategory.Health, visualStatChangingType = VisualStatChangingType.Heal } });
             potion.AddComponent(new CooldownComponent { useRateInSeconds = 5 });
             potion.AddComponent(new CountableComponent { count = 5 });

@@ -48,10 +48,12 @@ namespace GarriNix.FightSystem.Actions.Active
 			logger.LogImportant(declaringType, $"dot actions {actions.ToText()}");
 			
 			List<ActionResult> results = new List<ActionResult>();
-			// Each inner action is rebound to this context and changed in place, so the stored
-			// instances keep the last values written to them.
+			// Each inner action is rebound to this context, handler and logger and changed in place,
+			// so the stored instances keep the last values written to them.
 			foreach (FightActionBase action in actions)
 			{
+				action.logger = logger;
+				action.context = context;
 				action.actionContext = actionContext;
 				action.fightActionType = fightActionType;
 				
