@@ -82,10 +82,11 @@ namespace GarriNix.FightSystem.Core
         {
             var actions = new List<FightActionBase>();
             // The owner is both attacker and target, and no item is passed, so no equipped item is
-            // flagged as used. The processed results are discarded and only the stat with its
-            // current difference is read.
-            actions.AddRange(GetFightablesItemsActions(owner, new List<IFightable> {owner}, null));
-            actions.AddRange(GetFightablesOverTimeEffectsActions(owner, new List<IFightable> {owner}));
+            // flagged as used. Only the attack side is gathered, so each passive counts once. The
+            // processed results are discarded and only the stat with its current difference is read.
+            var context = new ActionContext(owner, owner);
+            actions.AddRange(GetEquippedItemsActions(owner, FightActionType.Attack, context, null));
+            actions.AddRange(GetPlayerOverTimeEffectsActions(owner, FightActionType.Attack, context, true));
 
             SetupActions(actions);
 
@@ -261,7 +262,7 @@ namespace GarriNix.FightSystem.Core
             var context = new ActionContext(target, target);
             actions.AddRange(effect.fightActions);
             actions.AddRange(GetEquippedItemsActions(target, FightActionType.Defense, context, null));
-            actions.AddRange(GetPlayerOverTimeEffectsActions(target, FightActionType.Defense, context, false));
+            actions.AddRange(GetPlayerOverTimeEffectsActions(target, FightActionType.Defense, context, true));
             // Marks the effect as used and records the repeat time in UTC, so the next repeat is
             // timed from now.
             actions.Add(new PerformUpdateRepeatableOverTimeEffectUseDate(FightActionType.Attack, context)

@@ -76,13 +76,14 @@ namespace GarriNix.FightSystem.Fightables
 
 
         /// <summary>
-        /// The copy shares fight stats, hit-based effects and inventory with the source, so results
-        /// applied to either change both. Over-time effects start empty.
+        /// The copy shares info, combo, fight stats, hit-based effects and inventory with the source,
+        /// so results applied to either change both. Over-time effects start empty.
         /// </summary>
         private MobFightData(MobFightData mobFightData)
         {
             _level = mobFightData._level;
             _mobLook = mobFightData._mobLook;
+            _info = mobFightData._info;
             _name = mobFightData._name;
             _requirementsForFight = mobFightData._requirementsForFight;
             _tagGroupOfContent = mobFightData._tagGroupOfContent;
@@ -91,6 +92,7 @@ namespace GarriNix.FightSystem.Fightables
             _currentFightStats = mobFightData._currentFightStats;
             _currentOverTimeEffects = new FightOverTimeEffects();
             _hitBasedEffects = mobFightData._hitBasedEffects;
+            _comboInfo = mobFightData._comboInfo;
 
             _inventory = mobFightData._inventory;
 

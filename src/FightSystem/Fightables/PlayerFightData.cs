@@ -53,8 +53,8 @@ namespace GarriNix.FightSystem.Fightables
         }
 
         /// <summary>
-        /// Copies references only, so inventory, fight stats, over-time effects and hit-based
-        /// effects are shared with the source.
+        /// Copies references only, so inventory, fight stats, over-time effects, combo and
+        /// hit-based effects are shared with the source.
         /// </summary>
         private PlayerFightData(PlayerFightData playerFightData)
         {
@@ -66,6 +66,7 @@ namespace GarriNix.FightSystem.Fightables
             _currentFightStats = playerFightData._currentFightStats;
             _currentOverTimeEffects = playerFightData._currentOverTimeEffects;
             _hitBasedEffects = playerFightData._hitBasedEffects;
+            _comboInfo = playerFightData._comboInfo;
         }
 
         public void SetEquippedItems(List<Item> items)

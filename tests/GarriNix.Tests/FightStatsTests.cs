@@ -1,0 +1,94 @@
+using System.Collections.Generic;
+using System.Linq;
+using GarriNix.Common.Items;
+using GarriNix.Common.Items.Component;
+using GarriNix.Common.Items.Component.Fight.Passive;
+using GarriNix.Common.Items.Enums;
+using GarriNix.Common.Stats;
+using GarriNix.Common.Stats.StatsGeneration;
+using GarriNix.FightSystem.Actions;
+using GarriNix.FightSystem.Actions.Result;
+using GarriNix.FightSystem.Fightables;
+using GarriNix.General;
+using Xunit;
+
+namespace GarriNix.Tests
+{
+    public class FightStatsTests
+    {
+        /// <summary>An armor piece giving points to each stat.</summary>
+        static Item Armor(params (StatCategory stat, double amount)[] bonuses)
+        {
+            var armor = new Item("armor", ItemCategory.Armor) { identifier = "armor" };
+            foreach (var bonus in bonuses)
+                armor.AddComponent(new PassiveFightComponent
+                    { fightStatChange = new FightStatChange { changeType = ChangeStatType.Point, affectedStat = bonus.stat, amount = bonus.amount } });
+            return armor;
+        }
+
+        [Fact]
+        public void StartStatsGiveHealthMaxWithEquipment()
+        {
+            // Vitality +2 raises HealthMax by 20, the point bonus by 30 more.
+            var player = FightFixture.Player(new List<Item> { Armor((StatCategory.Vitality, 2), (StatCategory.HealthMax, 30)) });
+            var mob = FightFixture.Mob(FightFixture.MobUnit());
+            Assert.Equal(200, FightFixture.Health(player));
+
+            FightFixture.Core().SetupFightablesStartStats(new List<IFightable> { player, mob });
+            Assert.Equal(250, FightFixture.Health(player));
+            Assert.Equal(200, FightFixture.Health(mob));
+        }
+
+        [Fact]
+        public void FightStatIsReadWithPassives()
+        {
+            var core = FightFixture.Core();
+            var player = FightFixture.Player(new List<Item> { Armor((StatCategory.PhysicalAttack, 5)) });
+            Assert.Equal(25, core.GetFightStat(player, StatCategory.PhysicalAttack, DamageType.None));
+            Assert.Equal(10, core.GetFightStat(player, StatCategory.MagicDefence, DamageType.None));
+        }
+            [Fact]
+        public void ApplyTimeOfAnAttackAndOfAnItem()
+        {
+            var core = FightFixture.Core();
+            var mob = FightFixture.Mob(FightFixture.MobUnit());
+            var potion = new Item("potion", ItemCategory.Potion);
+            Assert.Equal(500, core.GetApplyTimeInMilliseconds(mob, null));
+            Assert.Equal(0, core.GetApplyTimeInMilliseconds(mob, potion));
+            potion.AddComponent(new UseComponent { useTimeInSeconds = 1.2509 });
+            Assert.Equal(1250, core.GetApplyTimeInMilliseconds(mob, potion));
+        }
+
+        [Fact]
+        public void StatsAreGeneratedByRoleFromTheGameConfig()
+        {
+            var config = new GameConfig();
+            var healthMax = new DependendStatInfo { category = StatCategory.HealthMax, initialValue = 100 };
+            healthMax.dependencyMultipliers[UnitRole.StrengthBased] = 10;
+            healthMax.dependencyMultipliers[UnitRole.VitalityBased] = 20;
+            config.botConfig.unitStatsConfig.basicStatsInfo.Add(new BasicStatInfo
+                { category = StatCategory.Vitality, dependendStats = { healthMax } });
+            var logger = new TestLogger();
+            var provider = new FightStatsGenerationProvider(new TestConfigResolver(config), logger);
+            var basic = FightFixture.BasicStats(vitality: 10);
+
+            var vitalityBased = provider.GenerateFightStats(basic, UnitRole.VitalityBased);
+            Assert.Equal(300, vitalityBased.GetStat(StatCategory.HealthMax).GetValue());
+            Assert.Equal(300, vitalityBased.GetStat(StatCategory.Health).GetValue());
+            Assert.Equal(0, vitalityBased.GetStat(StatCategory.Mana).GetValue());
+            Assert.Equal(10, vitalityBased.GetStat(StatCategory.Vitality).GetValue());
+            Assert.Equal(200, provider.GenerateFightStats(basic, UnitRole.StrengthBased).GetStat(StatCategory.HealthMax).GetValue());
+            Assert.Empty(logger.errors.Where(a => a.Contains("multiplier")));
+            // A role the config leaves out gets the initial value and an error.
+            Assert.Equal(100, provider.GenerateFightStats(basic, UnitRole.AgilityBased).GetStat(StatCategory.HealthMax).GetValue());
+            Assert.Contains(logger.errors, a => a.Contains("AgilityBased"));
+
+            // All stats with equipment: basic first, derived always StrengthBased, None left out.
+            var all = StatsHelper.CalculateAllStats(basic, new List<Item> { Armor((StatCategory.Vitality, 2), (StatCategory.HealthMax, 5)) }, provider);
+            Assert.Equal(StatsStaticInformation.basicCategories, all.Take(4).Select(a => a.statCategory));
+            Assert.Equal(12, all.Single(a => a.statCategory == StatCategory.Vitality).GetValue());
+            Assert.Equal(225, all.Single(a => a.statCategory == StatCategory.HealthMax).GetValue());
+            Assert.DoesNotContain(all, a => a.statCategory == StatCategory.None);
+        }
+    }
+}
