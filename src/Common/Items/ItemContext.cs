@@ -55,16 +55,13 @@ namespace GarriNix.Common.Items
 				resultPrice = levelRelatedPriceComponent.GetPrice( resultPrice, itemContextData.LevelData.level );
 			}
 
-			// A discount is a whole percent: a count of 200 at 15 percent becomes 200 - 30 = 170,
-			// then is multiplied by amount.
+			// A discount is a whole percent: a count of 200 at 15 percent becomes 200 - 30 = 170.
 			var discount = GetDiscountForItem( item );
 			if ( discount > 0)
 			{
 				foreach ( var resultPriceItem in resultPrice )
 				{
-					// The amount multiplier is applied only when a discount is active, so
-					// undiscounted prices rely on GetPriceForAmount alone for quantity.
-					resultPriceItem.count = ( resultPriceItem.count - (int)( resultPriceItem.count * discount * 0.01f ) ) * amount;
+					resultPriceItem.count = resultPriceItem.count - (int)( resultPriceItem.count * discount * 0.01f );
 				}
 			}
 
