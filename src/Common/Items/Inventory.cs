@@ -35,16 +35,19 @@ namespace GarriNix.Common.Items
 		}
 
 		/// <summary>
-		/// A new entry keeps what ItemCount keeps; a crafted item replaces the entry it was made
-		/// from. MaxAmountInInventoryComponent caps the count.
+		/// A new entry keeps what ItemCount keeps; a crafted item's parts take the place of the same
+		/// kinds of parts in the entry it was made from, whose count stays. MaxAmountInInventoryComponent
+		/// caps the count.
 		/// </summary>
 		public void AddToInventory( Item item, int count )
 		{
 			var held = TryGetItem( item.identifier );
 			if ( held != null && item.GetComponent<CraftedItemComponent>() != null )
 			{
-				items.Remove( held );
-				held = null;
+				var craftedParts = item.components.Where( a => !( a is CountableComponent ) ).ToList();
+				held.components.RemoveAll( a => craftedParts.Any( b => b.GetType() == a.GetType() ) );
+				held.components.AddRange( craftedParts );
+				return;
 			}
 			if ( held == null )
 			{
