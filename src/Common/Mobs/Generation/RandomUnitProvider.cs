@@ -244,6 +244,7 @@ namespace GarriNix.Common.Mobs.Generation
                 {
                     inventory.AddToInventory(_itemProvider.GetItem(itemInfo.itemId), itemInfo.count);
                 }
+                inventory.items = inventory.items.ConvertAll(a => new ItemContext(null, _logger).Merge(null, _cloner.CloneObject(_itemProvider.GetItem(a.identifier)), a));
 
                 item.AddComponent(new InventoryComponent
                 {
@@ -305,6 +306,7 @@ namespace GarriNix.Common.Mobs.Generation
                 {
                     inventory.AddToInventory(_itemProvider.GetItem(itemInfo.itemId), itemInfo.count);
                 }
+                inventory.items = inventory.items.ConvertAll(a => new ItemContext(null, _logger).Merge(null, _cloner.CloneObject(_itemProvider.GetItem(a.identifier)), a));
 
                 item.AddComponent(new InventoryComponent
                 {
