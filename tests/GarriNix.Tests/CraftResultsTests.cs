@@ -84,7 +84,7 @@ namespace GarriNix.Tests
         }
 
         [Fact]
-        public void LevelUpReplacesTheHeldItemAndMergeKeepsTheDatabaseParts()
+        public void LevelUpUpdatesTheHeldItemAndMergeKeepsTheDatabaseParts()
         {
             var db = new TestItemsHandler(Sword());
             var (context, data) = Player();
@@ -92,6 +92,7 @@ namespace GarriNix.Tests
             Craft(new LevelupItemResult { itemToUpgrade = Sword(), newLevel = 2 }, db, context);
 
             Assert.Single(data.Inventory.items);
+            Assert.NotNull(data.Inventory.TryGetItem("sword").GetComponent<NumberOfFightsComponent>());
             var full = context.Merge(db, Sword(), data.Inventory.TryGetItem("sword"));
             Assert.Equal(2, full.GetComponent<ItemLevelComponent>().level);
             Assert.Single(full.components.OfType<ItemLevelComponent>());
