@@ -78,7 +78,7 @@ namespace GarriNix.Tests
             Assert.Equal(0, vitalityBased.GetStat(StatCategory.Mana).GetValue());
             Assert.Equal(10, vitalityBased.GetStat(StatCategory.Vitality).GetValue());
             Assert.Equal(200, provider.GenerateFightStats(basic, UnitRole.StrengthBased).GetStat(StatCategory.HealthMax).GetValue());
-            Assert.Empty(logger.errors.Where(a => a.Contains("multiplier")));
+            Assert.DoesNotContain(logger.errors, a => a.Contains("multiplier"));
             // A role the config leaves out gets the initial value and an error.
             Assert.Equal(100, provider.GenerateFightStats(basic, UnitRole.AgilityBased).GetStat(StatCategory.HealthMax).GetValue());
             Assert.Contains(logger.errors, a => a.Contains("AgilityBased"));
