@@ -35,6 +35,22 @@ namespace GarriNix.Tests
         }
 
         [Fact]
+        public void ARewardedItemCanBeRepairedAndDisassembled()
+        {
+            var jobs = new ItemJobs(15);
+            jobs.config.itemConfig.itemActionPrices.repairPrices = Coeff(2.5);
+            jobs.config.itemConfig.dustCoeff = 0.5;
+            jobs.context.AddRewardItems(new List<ItemCount> { new ItemCount(Axe, 1) });
+            var held = jobs.data.Inventory.TryGetItem("axe");
+
+            jobs.context.RepairItem(held, jobs.config.itemConfig.itemActionPrices.GetRepairPrice(10, 4));
+            Assert.Equal(0, held.GetComponent<NumberOfFightsComponent>().numberOfFights);
+            // The held entry with the stored item: 1 x 0.5 x (10 + 10) fights.
+            var full = jobs.context.Merge(null, ItemJobs.Make("axe", ItemCategory.Weapon, new EnduranceComponent { maxBattleAmount = 10 }), held);
+            Assert.Equal(10, jobs.context.GetDustAmount(full, jobs.config));
+        }
+
+        [Fact]
         public void DisassemblyTakesOneItemAndThePriceAndGivesDustByLevelAndWear()
         {
             var jobs = new ItemJobs(20);

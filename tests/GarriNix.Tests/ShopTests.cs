@@ -70,7 +70,7 @@ namespace GarriNix.Tests
         }
 
         [Fact]
-        public void BuyingAnItemStacksUpToItsCapAndAPackAddsItsContents()
+        public void BuyingAnItemStacksWhatIsBoughtAndAPackAddsItsContents()
         {
             var jobs = new ItemJobs(1000);
             var potion = ItemJobs.Make("potion", ItemCategory.Potion, ItemJobs.Buy(10), new MaxAmountInInventoryComponent { maxAmount = 5 });
@@ -91,9 +91,47 @@ namespace GarriNix.Tests
             Assert.Equal(20, jobs.Count("arrow"));
             Assert.False(jobs.data.Inventory.IsInventoryContains("pack"));
 
+            // MaxAmountInInventoryComponent caps nothing: what is paid for is held.
             jobs.context.BuyItem(potion, 3);
-            Assert.Equal(5, jobs.Count("potion"));
+            Assert.Equal(7, jobs.Count("potion"));
             Assert.Single(jobs.data.Inventory.items, a => a.identifier == "potion");
+        }
+
+        [Fact]
+        public void PacksBoughtSeveralAtATimeAddTheirContentsThatManyTimes()
+        {
+            var jobs = new ItemJobs(1000);
+            var pack = ItemJobs.Make("pack", ItemCategory.Chest, ItemJobs.Buy(100), new PackDataComponent
+            {
+                itemsInPack = new List<ItemCount> { new ItemCount(ItemJobs.Make("potion", ItemCategory.Potion), 2), new ItemCount(ItemJobs.Make("torch", ItemCategory.Resource), 1) }
+            });
+
+            jobs.context.BuyItem(pack, 2);
+            Assert.Equal((800, 4, 2), (jobs.GoldLeft, jobs.Count("potion"), jobs.Count("torch")));
+            jobs.context.BuyMercenary(pack, 2);
+            Assert.Equal((600, 8, 4), (jobs.GoldLeft, jobs.Count("potion"), jobs.Count("torch")));
+            jobs.context.AddItem(pack, 3);
+            Assert.Equal((14, 7), (jobs.Count("potion"), jobs.Count("torch")));
+        }
+
+        [Fact]
+        public void ValidatingAProgressivePriceLeavesTheItemsPriceAsItWas()
+        {
+            var jobs = new ItemJobs(80);
+            var chest = ItemJobs.Make("chest", ItemCategory.Chest, new BuyProgressiveComponent
+            {
+                currencyContainers = new List<CurrencyContainerProgressive>
+                {
+                    new CurrencyContainerProgressive { currencyType = CurrencyType.Gold, count = 50 },
+                    new CurrencyContainerProgressive { currencyType = CurrencyType.Gold, count = 30 }
+                }
+            });
+            var data = new ShopTransactionProgressive("chest", 1, TransactionType.Buy, 0);
+
+            Assert.Equal(ValidationResultCode.Ok, jobs.Check(ValidateType.BuyProgressive, chest, data));
+            Assert.Equal(ValidationResultCode.Ok, jobs.Check(ValidateType.BuyProgressive, chest, data));
+            jobs.context.BuyItemProgressive(chest, data);
+            Assert.Equal((0, 1), (jobs.GoldLeft, jobs.Count("chest")));
         }
 
         [Fact]

@@ -35,9 +35,9 @@ namespace GarriNix.Common.Items
 		}
 
 		/// <summary>
-		/// A new entry keeps what ItemCount keeps; a crafted item's parts take the place of the same
-		/// kinds of parts in the entry it was made from, whose count stays. MaxAmountInInventoryComponent
-		/// caps the count.
+		/// A new entry keeps what ItemCount keeps, and the fight counter and level of an item that
+		/// ItemCount already reduced; a crafted item's parts take the place of the same kinds of
+		/// parts in the entry it was made from, whose count stays.
 		/// </summary>
 		public void AddToInventory( Item item, int count )
 		{
@@ -54,14 +54,13 @@ namespace GarriNix.Common.Items
 				held = new ItemCount( item, count ).item;
 				held.RemoveAllComponentsOfType<CountableComponent>();
 				held.AddComponent( new CountableComponent { count = 0 } );
+				foreach ( var part in item.components.Where( a => a is NumberOfFightsComponent || a is ItemLevelComponent ).ToList() )
+					if ( held.components.All( a => a.GetType() != part.GetType() ) )
+						held.AddComponent( part );
 				items.Add( held );
 			}
 
-			var countable = held.GetComponent<CountableComponent>();
-			countable.count += count;
-			var maxAmount = item.GetComponent<MaxAmountInInventoryComponent>();
-			if ( maxAmount != null )
-				countable.count = Math.Min( countable.count, maxAmount.maxAmount );
+			held.GetComponent<CountableComponent>().count += count;
 		}
 
 		public void AddToInventory( List<ItemCount> itemCounts )

@@ -84,7 +84,7 @@ namespace GarriNix.Common.Items
 			{
 				var itemsToAdd = packDataComponent.itemsInPack;
 				foreach ( var itemCount in itemsToAdd )
-					itemContextData.Inventory.AddToInventory( itemCount.item, itemCount.Count );
+					itemContextData.Inventory.AddToInventory( itemCount.item, itemCount.Count * count );
 			}
 			else
 			{
@@ -143,7 +143,7 @@ namespace GarriNix.Common.Items
 			{
 				var itemsToAdd = packDataComponent.itemsInPack;
 				foreach ( var itemCount in itemsToAdd )
-					itemContextData.Inventory.AddToInventory( itemCount.item, itemCount.Count );
+					itemContextData.Inventory.AddToInventory( itemCount.item, itemCount.Count * count );
 			}
 			else
 			{
@@ -379,7 +379,7 @@ namespace GarriNix.Common.Items
 			{
 				var itemsToAdd = packDataComponent.itemsInPack;
 				foreach ( var itemCount in itemsToAdd )
-					itemContextData.Inventory.AddToInventory( itemCount.item, itemCount.Count );
+					itemContextData.Inventory.AddToInventory( itemCount.item, itemCount.Count * quantity );
 			}
 			else
 			{

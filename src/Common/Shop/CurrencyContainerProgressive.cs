@@ -17,8 +17,8 @@ namespace GarriNix.Common.Shop
 		}
 
 		/// <summary>
-		/// Combines entries of the same currency by summing counts and multipliers. The first entry
-		/// of each currency is reused and changed in place, so the input objects are modified.
+		/// Combines entries of the same currency by summing counts and multipliers into copies, so
+		/// the input objects stay as they were.
 		/// </summary>
 		public static List<CurrencyContainerProgressive> MergeSimilar(List<CurrencyContainerProgressive> containers)
 		{
@@ -33,7 +33,7 @@ namespace GarriNix.Common.Shop
 				}
 				else
 				{
-					merged.Add(_);
+					merged.Add(new CurrencyContainerProgressive { currencyType = _.currencyType, count = _.count, progressiveMultiplier = _.progressiveMultiplier });
 				}
 			});
 			return merged;
