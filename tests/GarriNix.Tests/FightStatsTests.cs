@@ -47,6 +47,31 @@ namespace GarriNix.Tests
             Assert.Equal(25, core.GetFightStat(player, StatCategory.PhysicalAttack, DamageType.None));
             Assert.Equal(10, core.GetFightStat(player, StatCategory.MagicDefence, DamageType.None));
         }
+        [Fact]
+        public void ADamageTypedPassiveCountsForItsTypeOnly()
+        {
+            var ring = new Item("ring", ItemCategory.Ring) { identifier = "ring" };
+            ring.AddComponent(new PassiveFightComponent { fightStatChange = new FightStatChange
+                { changeType = ChangeStatType.Point, affectedStat = StatCategory.MagicAttack, damageType = DamageType.Fire, amount = 6 } });
+            var core = FightFixture.Core();
+            var player = FightFixture.Player(new List<Item> { ring });
+            Assert.Equal(26, core.GetFightStat(player, StatCategory.MagicAttack, DamageType.Fire));
+            Assert.Equal(20, core.GetFightStat(player, StatCategory.MagicAttack, DamageType.Cold));
+        }
+
+        [Fact]
+        public void AMobKeepsItsEquipmentsHealthMaxAfterAHit()
+        {
+            var (core, player, _) = FightFixture.Fight(new List<Item>());
+            var mob = FightFixture.Mob(FightFixture.MobUnit(items: Armor((StatCategory.HealthMax, 60))));
+            core.SetupFightablesStartStats(new List<IFightable> { mob });
+            Assert.Equal(260, FightFixture.Health(mob));
+
+            // Unarmed: PhysicalAttack 20 against PhysicalDefense 10.
+            FightFixture.Apply(core.GetItemUseResult(player, new List<IFightable> { mob }, null), player, mob);
+            Assert.Equal(260 - 20.0 * 20 / 30, FightFixture.Health(mob), 6);
+        }
+
             [Fact]
         public void ApplyTimeOfAnAttackAndOfAnItem()
         {

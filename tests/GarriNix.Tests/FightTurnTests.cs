@@ -4,6 +4,7 @@ using GarriNix.Common.Items;
 using GarriNix.Common.Items.Component.Fight;
 using GarriNix.Common.Items.Component.Fight.Active;
 using GarriNix.Common.Items.Component.Fight.Base;
+using GarriNix.Common.Items.Component.Fight.Passive;
 using GarriNix.Common.Items.Enums;
 using GarriNix.Common.Stats;
 using GarriNix.FightSystem;
@@ -97,6 +98,29 @@ namespace GarriNix.Tests
 
             Assert.Equal(6, mob.GetComboInfo().IncomingHitsCount);
             Assert.Equal(1, mob.GetComboInfo().CurrentHitIndex);
+        }
+
+        [Fact]
+        public void AnIncomingStanceGroupFiresOnEveryNthHitTaken()
+        {
+            // On every 2nd hit the player takes, its stance adds PhysicalDefense 990.
+            var containers = new SkillStanceComponentsContainer();
+            containers.stanceContainers.Add(new FightStanceHitContainer
+            {
+                identificator = "di_falcon", hitNumber = 2, type = HitType.Incoming,
+                fightComponents = new List<FightDataComponent> { new PassiveFightComponent
+                    { fightStatChange = new FightStatChange { amount = 990, changeType = ChangeStatType.Point, affectedStat = StatCategory.PhysicalDefense } } }
+            });
+            var stance = FightTestDataProvider.RepstaDiFalcone();
+            var (core, player, mob) = FightFixture.Fight(new List<Item> { stance }, containers: containers);
+            FightFixture.Apply(core.GetItemUseResult(player, new List<IFightable> { mob }, stance), player, mob);
+
+            foreach (var hit in new[] { UnarmedHit, 20.0 * 20 / 1020, UnarmedHit, 20.0 * 20 / 1020 })
+            {
+                var turn = core.GetItemUseResult(mob, new List<IFightable> { player }, null);
+                FightFixture.Apply(turn, player, mob);
+                Assert.Equal(-hit, FightFixture.HealthChange(turn, "player"), 6);
+            }
         }
 
         [Fact]

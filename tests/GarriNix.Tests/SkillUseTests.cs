@@ -7,6 +7,7 @@ using GarriNix.Common.Items.Component.Fight;
 using GarriNix.Common.Items.Component.Fight.Active;
 using GarriNix.Common.Items.Component.Fight.ActiveCustom;
 using GarriNix.Common.Items.Component.Fight.Base;
+using GarriNix.Common.Items.Component.Fight.Passive;
 using GarriNix.Common.Items.Enums;
 using GarriNix.Common.Stats;
 using GarriNix.FightSystem.Actions;
@@ -94,6 +95,29 @@ namespace GarriNix.Tests
                 Assert.Equal(FightTurnType.ItemUsed, turn.type);
                 Assert.Equal(health, FightFixture.Health(player), 6);
             }
+        }
+
+        [Fact]
+        public void ASelfUsedPotionCountsTheUsersPassivesOnce()
+        {
+            var amulet = new Item("amulet", ItemCategory.Amulet) { identifier = "amulet" };
+            amulet.AddComponent(new PassiveFightComponent { fightStatChange = new FightStatChange { changeType = ChangeStatType.Point, affectedStat = StatCategory.HealthMax, amount = 20 } });
+            var potion = new Item("potion", ItemCategory.Potion) { identifier = "potion" };
+            potion.AddComponent(new ActiveFightComponent { actionType = ComponentFightActionType.Heal, needsToBeUsed = true,
+                fightStatChange = new FightStatChange { amount = 0.3, changeType = ChangeStatType.Percentage, affectedStat = StatCategory.Health } });
+            var shield = new Item("shield", ItemCategory.Skill) { identifier = "shield" };
+            shield.AddComponent(new FightSkillComponentsContainer { fightEffectIds = new List<string> { "shield" } });
+            var containers = new SkillStanceComponentsContainer();
+            containers.skillContainers.Add(Container("shield", FightSkillComponentType.Normal, new PassiveOvertimeEffectComponent { identificator = "shield",
+                type = OverTimeEffectType.Buff, useChance = 1, durationInSeconds = 60,
+                fightStatChanges = new List<FightStatChange> { new FightStatChange { changeType = ChangeStatType.Point, affectedStat = StatCategory.HealthMax, amount = 20 } } }));
+            var (core, player, _) = FightFixture.Fight(new List<Item> { amulet, potion, shield }, containers: containers);
+            FightFixture.Apply(core.GetItemUseResult(player, new List<IFightable> { player }, shield), player);
+            SetStat(player, StatCategory.Health, 100);
+
+            // HealthMax 200 + 20 (amulet) + 20 (shield): 30 % of 240.
+            FightFixture.Apply(core.GetItemUseResult(player, new List<IFightable> { player }, potion), player);
+            Assert.Equal(172, FightFixture.Health(player), 6);
         }
 
         [Fact]

@@ -410,10 +410,11 @@ namespace GarriNix.FightSystem.Core
             {
                 // Each target gets its own context. The author's attack items and that target's
                 // defence items are paired per target, so the author's item actions are repeated
-                // for every target.
+                // for every target. An author that targets itself is gathered once, as in GetFightStat.
                 var context = new ActionContext(author, target);
                 actions.AddRange(GetEquippedItemsActions(author, FightActionType.Attack, context, item));
-                actions.AddRange(GetEquippedItemsActions(target, FightActionType.Defense, context, null));
+                if (target != author)
+                    actions.AddRange(GetEquippedItemsActions(target, FightActionType.Defense, context, null));
             }
 
             return actions;
@@ -452,7 +453,8 @@ namespace GarriNix.FightSystem.Core
             {
                 var context = new ActionContext(owner, target);
                 actions.AddRange(GetPlayerOverTimeEffectsActions(owner, FightActionType.Attack, context, true));
-                actions.AddRange(GetPlayerOverTimeEffectsActions(target, FightActionType.Defense, context, true));
+                if (target != owner)
+                    actions.AddRange(GetPlayerOverTimeEffectsActions(target, FightActionType.Defense, context, true));
             }
 
             return actions;

@@ -137,8 +137,7 @@ namespace GarriNix.FightSystem.Fightables
 
         public void ApplyResults(List<ResultContainer> results, FightStatsGenerationProvider statsGenerationProvider)
         {
-            // Mobs pass no items, so equipment does not feed into the stat results.
-            _currentFightStats.ApplyResults(results, new Item[0], _level, statsGenerationProvider);
+            _currentFightStats.ApplyResults(results, _inventory.equippedItems, _level, statsGenerationProvider);
             _currentOverTimeEffects.ApplyResults(results);
             _comboInfo.ApplyResults(results);
             _hitBasedEffects.ApplyResults(results);

@@ -77,7 +77,7 @@ namespace GarriNix.FightSystem.Fightables
 
         public void ApplyResults(List<ResultContainer> results, FightStatsGenerationProvider statsGenerationProvider)
         {
-            // Unlike mobs, equipped items take part in the stat results and the inventory
+            // Equipped items take part in the stat results and, unlike a mob's, the inventory
             // processes the results itself. A level above int.MaxValue wraps to a negative number
             // unless overflow checking is on.
             _currentFightStats.ApplyResults(results, _inventory.equippedItems, (int)_level, statsGenerationProvider);

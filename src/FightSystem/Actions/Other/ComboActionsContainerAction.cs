@@ -55,7 +55,7 @@ namespace GarriNix.FightSystem.Actions.Other
 			var apllActions = fightActions.ToList().Where(a =>
 					a.useOnEveryHit || (a.hitNumber == actionContext.attacker.GetComboInfo().CurrentHitIndex &&
 					                    a.type == HitType.Outcoming) ||
-					(actionContext.defender.GetComboInfo().IncomingHitsCount % a.hitNumber == 0 &&
+					((actionContext.defender.GetComboInfo().IncomingHitsCount + 1) % a.hitNumber == 0 &&
 					 a.type == HitType.Incoming))
 				.Select(a => a.fightActions).ToList();
 

@@ -57,6 +57,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							changeType = ChangeStatType.Percentage,
 							difference = statChange.amount
 						}
@@ -72,6 +73,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							changeType = ChangeStatType.Percentage,
 							difference = statChange.amount
 						}
@@ -83,6 +85,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							changeType = ChangeStatType.Percentage,
 							difference = statChange.amount
 						}
@@ -98,6 +101,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 					statChange = new StatChange
 					{
 						affectedStat = statChange.affectedStat,
+						damageType = statChange.damageType,
 						changeType = ChangeStatType.Percentage,
 						difference = statChange.amount
 					}
@@ -120,6 +124,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							changeType = ChangeStatType.Percentage,
 							difference = statChange.amount
 						}
@@ -135,6 +140,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							changeType = ChangeStatType.Percentage,
 							difference = statChange.amount
 						}
@@ -146,6 +152,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							changeType = ChangeStatType.Percentage,
 							difference = statChange.amount
 						}
@@ -161,6 +168,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 					statChange = new StatChange
 					{
 						affectedStat = statChange.affectedStat,
+						damageType = statChange.damageType,
 						changeType = ChangeStatType.Percentage,
 						difference = statChange.amount
 					}

@@ -57,6 +57,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							difference = statChange.amount,
 							changeType = ChangeStatType.Point
 						}
@@ -72,6 +73,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							difference = statChange.amount,
 							changeType = ChangeStatType.Point
 						}
@@ -83,6 +85,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							difference = statChange.amount,
 							changeType = ChangeStatType.Point
 						}
@@ -98,6 +101,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 					statChange = new StatChange
 					{
 						affectedStat = statChange.affectedStat,
+						damageType = statChange.damageType,
 						difference = statChange.amount,
 						changeType = ChangeStatType.Point
 					}
@@ -120,6 +124,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							difference = statChange.amount,
 							changeType = ChangeStatType.Point
 						}
@@ -135,6 +140,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							difference = statChange.amount,
 							changeType = ChangeStatType.Point
 						}
@@ -146,6 +152,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 						statChange = new StatChange
 						{
 							affectedStat = statChange.affectedStat,
+							damageType = statChange.damageType,
 							difference = statChange.amount,
 							changeType = ChangeStatType.Point
 						}
@@ -161,6 +168,7 @@ namespace GarriNix.FightSystem.Actions.Passive
 					statChange = new StatChange
 					{
 						affectedStat = statChange.affectedStat,
+						damageType = statChange.damageType,
 						difference = statChange.amount,
 						changeType = ChangeStatType.Point
 					}
