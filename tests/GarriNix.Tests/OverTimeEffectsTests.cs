@@ -20,14 +20,14 @@ namespace GarriNix.Tests
     public class OverTimeEffectsTests
     {
         /// <summary>A skill item that applies the skill container of the same name.</summary>
-        static Item Skill(string id)
+        internal static Item Skill(string id)
         {
             var skill = new Item(id, ItemCategory.Skill) { identifier = id };
             skill.AddComponent(new FightSkillComponentsContainer { fightEffectIds = new List<string> { id } });
             return skill;
         }
 
-        static SkillStanceComponentsContainer Containers(string id, params FightDataComponent[] components)
+        internal static SkillStanceComponentsContainer Containers(string id, params FightDataComponent[] components)
         {
             var containers = new SkillStanceComponentsContainer();
             containers.skillContainers.Add(new FightSkillContainer

@@ -105,12 +105,10 @@ namespace GarriNix.Tests
             var potion = new Item("potion", ItemCategory.Potion) { identifier = "potion" };
             potion.AddComponent(new ActiveFightComponent { actionType = ComponentFightActionType.Heal, needsToBeUsed = true,
                 fightStatChange = new FightStatChange { amount = 0.3, changeType = ChangeStatType.Percentage, affectedStat = StatCategory.Health } });
-            var shield = new Item("shield", ItemCategory.Skill) { identifier = "shield" };
-            shield.AddComponent(new FightSkillComponentsContainer { fightEffectIds = new List<string> { "shield" } });
-            var containers = new SkillStanceComponentsContainer();
-            containers.skillContainers.Add(Container("shield", FightSkillComponentType.Normal, new PassiveOvertimeEffectComponent { identificator = "shield",
+            var shield = OverTimeEffectsTests.Skill("shield");
+            var containers = OverTimeEffectsTests.Containers("shield", new PassiveOvertimeEffectComponent { identificator = "shield",
                 type = OverTimeEffectType.Buff, useChance = 1, durationInSeconds = 60,
-                fightStatChanges = new List<FightStatChange> { new FightStatChange { changeType = ChangeStatType.Point, affectedStat = StatCategory.HealthMax, amount = 20 } } }));
+                fightStatChanges = new List<FightStatChange> { new FightStatChange { changeType = ChangeStatType.Point, affectedStat = StatCategory.HealthMax, amount = 20 } } });
             var (core, player, _) = FightFixture.Fight(new List<Item> { amulet, potion, shield }, containers: containers);
             FightFixture.Apply(core.GetItemUseResult(player, new List<IFightable> { player }, shield), player);
             SetStat(player, StatCategory.Health, 100);
