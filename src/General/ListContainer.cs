@@ -58,7 +58,7 @@ namespace GarriNix.General
 
         protected T GetItem(System.Func<T, bool> predicate)
         {
-            return itemList.FirstOrDefault(predicate);
+            return itemList?.FirstOrDefault(predicate);
         }
 
     }

@@ -42,13 +42,19 @@ namespace GarriNix.Tests
         [Fact]
         public void ExistingItemsResultAddsTheDatabaseItemsCount()
         {
-            var db = new TestItemsHandler(new Item("Potion", ItemCategory.Potion) { identifier = "potion" });
+            var tower = new Item("Tower", ItemCategory.Building) { identifier = "tower" }
+                .AddComponent(new BuildingLevelChangerComponent()).AddComponent(new ItemLevelComponent { level = 2 });
+            var db = new TestItemsHandler(new Item("Potion", ItemCategory.Potion) { identifier = "potion" }, tower);
             var (context, data) = Player();
 
             Craft(new ExistItemsResult { itemResult = new Item("Potion", ItemCategory.Potion) { identifier = "potion" }, count = 3 }, db, context);
             Craft(new ExistItemsResult { itemResult = new Item("Potion", ItemCategory.Potion) { identifier = "potion" }, count = 2 }, db, context);
 
             Assert.Equal(5, data.Inventory.GetCountOfItem("potion"));
+
+            // a level-changing item keeps the level it has
+            Craft(new ExistItemsResult { itemResult = tower, count = 1 }, db, context);
+            Assert.Equal(2, data.Inventory.TryGetItem("tower").GetComponent<ItemLevelComponent>().level);
         }
 
         [Fact]

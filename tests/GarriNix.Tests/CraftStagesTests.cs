@@ -75,6 +75,8 @@ namespace GarriNix.Tests
             var (context, validation, data) = Player(90, 3);
 
             Assert.Equal(ValidationResultCode.Error, validation.CheckBoostCraftStage(recipe, 0).validationResultCode);
+            Assert.Throws<ItemContextException>(() => context.BoostCraftStage(recipe, 0));
+            Assert.Equal(90, data.Pouch.GetAvailable(CurrencyType.Gold));
             context.StartCraftStage(recipe, 0, null);
             Assert.Equal(ValidationResultCode.Error, validation.CheckBoostCraftStage(recipe, 1).validationResultCode);
             Assert.Equal(ValidationResultCode.Error, validation.CheckBoostCraftStage(recipe, 2).validationResultCode);

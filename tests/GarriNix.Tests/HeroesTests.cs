@@ -48,7 +48,12 @@ namespace GarriNix.Tests
             Assert.Equal(ValidationResultCode.PlayerHasCharacterWithSameName, jobs.Check(ValidateType.BuyCharacter, knight));
             Assert.Equal(ValidationResultCode.NotEnoughSlotsForCharacter, jobs.Check(ValidateType.BuyCharacter, Hero("mage", 0)));
             jobs.data.Heroes.Remove("other");
-            Assert.Equal(ValidationResultCode.NotEnoughtMoney, jobs.Check(ValidateType.BuyCharacter, Hero("mage", 101)));
+            var mage = Hero("mage", 101, new ItemCount(ItemJobs.Make("staff", ItemCategory.Weapon), 1));
+            Assert.Equal(ValidationResultCode.NotEnoughtMoney, jobs.Check(ValidateType.BuyCharacter, mage));
+            Assert.Throws<ItemContextException>(() => jobs.context.BuyCharacter(mage));
+            Assert.False(jobs.data.Heroes.ContainsKey("mage"));
+            Assert.Equal(0, jobs.Count("staff"));
+            Assert.Equal(100, jobs.GoldLeft);
         }
 
         [Fact]
@@ -71,6 +76,13 @@ namespace GarriNix.Tests
 
             Assert.Equal(ValidationResultCode.LastHero, jobs.Check(ValidateType.SellCharacter, Hero("mage", 100), ReturnPoints));
             Assert.Equal(ValidationResultCode.NoSuchNameBetweenHeroes, jobs.Check(ValidateType.SellCharacter, knight, ReturnPoints));
+
+            // a return fee that can't be paid stops the sale before any point is credited
+            var poor = WithHeroes(4, "knight", "mage");
+            Assert.Equal(ValidationResultCode.NotEnoughtMoney, poor.Check(ValidateType.SellCharacter, knight, ReturnPoints));
+            Assert.Throws<ItemContextException>(() => poor.context.SellCharacter(knight, ReturnPoints));
+            Assert.Equal(0u, poor.data.LevelData.pendingUpdatePoints);
+            Assert.True(poor.data.Heroes.ContainsKey("knight"));
         }
 
         [Fact]
@@ -91,6 +103,14 @@ namespace GarriNix.Tests
             var gone = new CharacterReplacementData { heroItemForReplace = Hero("knight", 100) };
             Assert.Equal(ValidationResultCode.NoSuchNameBetweenHeroes, jobs.Check(ValidateType.ReplaceCharacter, Hero("rogue", 10), gone));
             Assert.Equal(ValidationResultCode.NotEnoughtMoney, jobs.Check(ValidateType.ReplaceCharacter, Hero("rogue", 101), gone));
+
+            // the new hero and the return fee each fit the pouch, but not together: no point is credited
+            var poor = WithHeroes(204, "knight", "mage");
+            var withPoints = new CharacterReplacementData { heroItemForReplace = Hero("knight", 100), expPointReturn = true,
+                pointsReturnCost = new CurrencyContainer(CurrencyType.Gold, 5) };
+            Assert.Throws<ItemContextException>(() => poor.context.ReplaceCharacter(archer, withPoints));
+            Assert.Equal(0u, poor.data.LevelData.pendingUpdatePoints);
+            Assert.True(poor.data.Heroes.ContainsKey("knight"));
         }
 
         [Fact]
@@ -109,6 +129,8 @@ namespace GarriNix.Tests
             var renewal = ItemJobs.Make("mercsShop", ItemCategory.None, ItemJobs.Buy(25));
             Assert.Equal(ValidationResultCode.Ok, jobs.validation.CheckMoney(ItemJobs.Gold(25)).validationResultCode);
             jobs.context.UpdateMercsShop(renewal);
+            Assert.Equal(15, jobs.GoldLeft);
+            Assert.Throws<ItemContextException>(() => jobs.context.UpdateMercsShop(renewal));
             Assert.Equal(15, jobs.GoldLeft);
 
             jobs.context.UpdateCharacterStore(new List<string> { "archer", "rogue" });

@@ -63,10 +63,10 @@ namespace GarriNix.Tests
             Assert.Equal(45, jobs.GoldLeft);
             Assert.Equal(3, jobs.Count("sword"));
 
-            // level 3, coefficient 10: 3 * (10 + 2 * 100)
+            // level 3, coefficient 0.5: 3 * 0.5 * (2 * 100)
             jobs.data.LevelData.level = 3;
-            var scroll = ItemJobs.Make("scroll", ItemCategory.Part, ItemJobs.Buy(100), new LevelDependencePriceComponent { coefficient = 10 });
-            Assert.Equal(630, jobs.context.GetBuyPrice(scroll, 2)[0].count);
+            var scroll = ItemJobs.Make("scroll", ItemCategory.Part, ItemJobs.Buy(100), new LevelDependencePriceComponent { coefficient = 0.5 });
+            Assert.Equal(300, jobs.context.GetBuyPrice(scroll, 2)[0].count);
         }
 
         [Fact]

@@ -185,6 +185,7 @@ namespace GarriNix.Tests
             Assert.Equal(("boss", "u1", "boss", MobCategory.MapBoss), (unique.name, info.uniqueId, info.uniqueMobId, info.category));
             var again = provider.GenerateUniqueMob(new UniqueMobGenerationParameters { uniqueMobId = "boss", identificator = "u2" });
             Assert.Equal(("u1", "u2"), (info.uniqueId, again.GetComponent<MobInfoComponent>().uniqueId));
+            Assert.Null(provider.GenerateUniqueMob(new UniqueMobGenerationParameters { uniqueMobId = "nobody", identificator = "u3" }));
 
             Assert.Null(provider.GenerateRandomUnit(1, new OtherParameters()));
             Assert.Contains("unknown container for mob generation!", _logger.errors);

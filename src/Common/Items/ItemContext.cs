@@ -103,8 +103,8 @@ namespace GarriNix.Common.Items
 		}
 
 		/// <summary>
-		/// Registers the hero under the item identifier, adds its starting inventory, then charges,
-		/// ignoring the transaction result.
+		/// Registers the hero under the item identifier, charges, then adds its starting inventory;
+		/// a failed charge takes the hero back and throws.
 		/// </summary>
 		public void BuyCharacter( Item item )
 		{
@@ -123,11 +123,16 @@ namespace GarriNix.Common.Items
 			// money is taken.
 			itemContextData.Heroes.Add( item.identifier, playerData );
 
+			var prices = GetBuyPrice( item, 1 );
+			var status = MakeTransaction( prices, MoneyValueType.Spent );
+			if ( !status )
+			{
+				itemContextData.Heroes.Remove( item.identifier );
+				throw new ItemContextException( "error in buy transaction" );
+			}
+
 			var inventoryComponent = item.GetComponent<InventoryComponent>();
 			itemContextData.Inventory.AddMultipleItems( inventoryComponent.inventory.items );
-
-			var prices = GetBuyPrice( item, 1 );
-			MakeTransaction( prices, MoneyValueType.Spent );
 		}
 
 		public void BuyMercenary( Item item, int count = 1 )
@@ -157,11 +162,9 @@ namespace GarriNix.Common.Items
 			var exppointFromCharacter = GetExpPointFromCharacter( item.identifier );
 			
 			// Returning experience costs pointsReturnCost and moves the points into
-			// pendingUpdatePoints before that charge is checked.
+			// pendingUpdatePoints once that charge has gone through.
 			if ( shopData.expPointReturn && exppointFromCharacter != 0 )
 			{
-				itemContextData.LevelData.pendingUpdatePoints += exppointFromCharacter;
-
 				var sellContainer = new List<CurrencyContainer>
 				{
 					shopData.pointsReturnCost
@@ -169,6 +172,8 @@ namespace GarriNix.Common.Items
 				var statusPoints = MakeTransaction( sellContainer, MoneyValueType.Spent );
 				if ( !statusPoints )
 					throw new ItemContextException( "error in return points transaction" );
+
+				itemContextData.LevelData.pendingUpdatePoints += exppointFromCharacter;
 			}
 
 			DeleteCharacter( item.identifier );
@@ -184,19 +189,21 @@ namespace GarriNix.Common.Items
 		public void UpdateMercsShop( Item item )
 		{
 			var currencyContainers = GetCurrencyContainers( item, TransactionType.Buy );
-			MakeTransaction( currencyContainers, MoneyValueType.Spent );
+			var status = MakeTransaction( currencyContainers, MoneyValueType.Spent );
+			if ( !status )
+				throw new ItemContextException( "error in update mercs shop transaction" );
 		}
 
 		public void ReplaceCharacter( Item item, CharacterReplacementData shopData )
 		{
-			// The order is: experience refund, buy the new hero, then delete the old one, so the
-			// old hero's data is read while it still exists.
+			// The order is: buy the new hero, experience refund, then delete the old one, so a
+			// failed purchase credits no points and the old hero's data is read while it still exists.
 			var expPointFromCharacter = GetExpPointFromCharacter( shopData.heroItemForReplace.identifier );
+
+			BuyCharacter( item );
 
 			if ( shopData.expPointReturn && expPointFromCharacter != 0 )
 			{
-				itemContextData.LevelData.pendingUpdatePoints += expPointFromCharacter;
-
 				var sellContainer = new List<CurrencyContainer>
 				{
 					shopData.pointsReturnCost
@@ -204,9 +211,9 @@ namespace GarriNix.Common.Items
 				var statusPoints = MakeTransaction( sellContainer, MoneyValueType.Spent );
 				if ( !statusPoints )
 					throw new ItemContextException( "error in return points transaction" );
-			}
 
-			BuyCharacter( item );
+				itemContextData.LevelData.pendingUpdatePoints += expPointFromCharacter;
+			}
 
 			DeleteCharacter( shopData.heroItemForReplace.identifier );
 
@@ -251,15 +258,14 @@ namespace GarriNix.Common.Items
 		public void BoostCraftStage( Item item, int stageNumber )
 		{
 			var compCraft = item.GetComponent<CraftComponent>();
-			// A stage number outside craftStages throws before any money is taken.
-			var status = MakeTransaction( compCraft.craftStages[stageNumber].boostPrice, MoneyValueType.Spent );
-			if ( !status )
-				throw new ItemContextException( "error in BoostCraftStage transaction" );
-			// Money is taken before checking that the craft was started, so a missing craft record
-			// still costs the boost price.
+			// A craft that was not started, or a stage number outside craftStages, throws before
+			// any money is taken.
 			var resultData = itemContextData.CraftDatas.FirstOrDefault( a => a.craftId.Equals( item.identifier ) );
 			if ( resultData == null )
 				throw new ItemContextException( "cant boost not started craft stage" );
+			var status = MakeTransaction( compCraft.craftStages[stageNumber].boostPrice, MoneyValueType.Spent );
+			if ( !status )
+				throw new ItemContextException( "error in BoostCraftStage transaction" );
 			resultData.FinishStage( stageNumber );
 		}
 

@@ -35,9 +35,9 @@ namespace GarriNix.Common.Items
 					this.item.AddComponent( item.GetComponent<EquipComponent>() );
 				if ( item.GetComponent<EnduranceComponent>() != null )
 					this.item.AddComponent( new NumberOfFightsComponent() );
-				// Level-changing items start at level 1 if they have no level yet.
-				if ( item.GetComponent<LevelChangerComponent>() != null && item.GetComponent<ItemLevelComponent>() == null )
-					this.item.AddComponent( new ItemLevelComponent { level = 1 } );
+				// Level-changing items keep their level, or start at level 1 if they have none yet.
+				if ( item.GetComponent<LevelChangerComponent>() != null )
+					this.item.AddComponent( item.GetComponent<ItemLevelComponent>() ?? new ItemLevelComponent { level = 1 } );
 			}
 			Count = count;
 		}

@@ -24,10 +24,12 @@ namespace GarriNix.Common.Statistics
 
 		public void SetLogOutStatistics()
 		{
+			// Adds the current session; a logout without a fresh login adds nothing, as that
+			// session was counted at the first logout.
+			var sessionCounted = lastLogOutTime > lastLoginTime;
 			lastLogOutTime = DateTime.UtcNow;
-			// Adds the current session, so a logout without a fresh login counts the old login
-			// again.
-			totalTimeInGame += lastLogOutTime - lastLoginTime;
+			if (!sessionCounted)
+				totalTimeInGame += lastLogOutTime - lastLoginTime;
 			// Truncates to whole seconds; 1h2m3.7s becomes 1h2m3s.
 			totalTimeInGame = new TimeSpan(totalTimeInGame.Days, totalTimeInGame.Hours, totalTimeInGame.Minutes, totalTimeInGame.Seconds);
 		}

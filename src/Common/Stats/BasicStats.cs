@@ -14,10 +14,11 @@ namespace GarriNix.Common.Stats
 
 		/// <summary>
 		/// Input that is null, has the wrong count or holds a non-basic category is rejected
-		/// silently and Stats is never set.
+		/// silently and Stats stays empty.
 		/// </summary>
 		public BasicStats(ICollection<Stat> newStats)
 		{
+			Stats = new List<Stat>();
 			if (newStats == null)
 				return;
 			if (newStats.Count != StatsStaticInformation.basicCategories.Count)

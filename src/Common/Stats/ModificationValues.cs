@@ -28,16 +28,17 @@ namespace GarriNix.Common.Stats
             // Zero parts are left out, so a value of zero in both gives an empty string.
             if (Math.Abs(percentageValue) > double.Epsilon)
             {
-                additionDescription.Append("+");
+                if (percentageValue > 0)
+                    additionDescription.Append("+");
                 // Fraction to percent; for example 0.1234 becomes "+12.34 %".
                 additionDescription.Append(Math.Round(percentageValue * 100d, 2));
                 additionDescription.Append(" %");
             }
             if (Math.Abs(pointValue) > double.Epsilon)
             {
-                // With both parts set the result reads "+10 % +5"; the leading space is kept even
-                // with no percent part.
-                additionDescription.Append(" +");
+                // With both parts set the result reads "+10 % +5" (or "-10 % -5"); the leading space
+                // is kept even with no percent part.
+                additionDescription.Append(pointValue > 0 ? " +" : " ");
                 additionDescription.Append(Math.Round(pointValue, 2));
             }
 

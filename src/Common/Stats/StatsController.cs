@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using GarriNix.Common.Items;
 
 namespace GarriNix.Common.Stats
 {
@@ -39,12 +40,13 @@ namespace GarriNix.Common.Stats
         /// </summary>
         public bool SetStat(StatCategory category, Stat stat)
         {
-            // Copies only the raw value from the given stat, unlike the double overload, which
-            // calls SetInitialValue.
+            // Copies the given stat's base value and modifications as they are, unlike the double
+            // overload, which calls SetInitialValue.
             var ourStat = Stats.FirstOrDefault(s => s.statCategory == category);
             if (ourStat == null)
                 return false;
-            ourStat.value = stat.value;
+            ourStat.value = new StatValue(stat.value.initialValue);
+            ourStat.value.SetModifications(new Dictionary<Item, ModificationValues>(stat.value.GetModifications()));
             return true;
         }
 
@@ -68,8 +70,8 @@ namespace GarriNix.Common.Stats
                 outp.Append("category: ");
                 outp.Append(stat.statCategory);
                 outp.Append(" value: ");
-                // Prints the raw value field, which may differ from GetValue.
-                outp.Append(stat.value);
+                // Prints the base value, which may differ from GetValue.
+                outp.Append(stat.value.initialValue);
                 outp.Append("\n");
             }
             return outp.ToString();

@@ -15,7 +15,7 @@ namespace GarriNix.Common.Items.Component
 
         public List<CurrencyContainer> GetPrice(List<CurrencyContainer> price, uint level)
         {
-            return price.Select(a => new CurrencyContainer { count = (int)(level * (coefficient + a.count)), currencyType = a.currencyType }).ToList();
+            return price.Select(a => new CurrencyContainer { count = (int)(level * coefficient * a.count), currencyType = a.currencyType }).ToList();
         }
     }
 

@@ -302,6 +302,11 @@ namespace GarriNix.Common.Items.Validation
                 return new ValidationResult(ValidationResultCode.Error, $"item {item.identifier} is not craftable");
             }
 
+            if(!(craftComp.craftStages.Length > stageNumber))
+            {
+                return new ValidationResult(ValidationResultCode.Error, $"{item.identifier} doesnt have stage {stageNumber}");
+            }
+
             if (craftComp.craftStages[stageNumber].startCraftPrice != null)
             {
                 var moneyValidationResult = CheckMoney(craftComp.craftStages[stageNumber].startCraftPrice);

@@ -319,11 +319,17 @@ namespace GarriNix.Common.Mobs.Generation
 
         /// <summary>
         /// Unique mobs ignore level and difficulty; the template's stats are reused as cloned. If
-        /// no template matches the id, the clone is made from null.
+        /// no template matches the id, that is logged and null is returned.
         /// </summary>
         public Item GenerateUniqueMob(UniqueMobGenerationParameters generationParameters)
         {
             var uniqueMob = _uniqueMobs.FirstOrDefault(a => string.Equals(a.GetUniqueMobIdentificator(), generationParameters.uniqueMobId));
+            if (uniqueMob == null)
+            {
+                _logger.LogError(typeof(RandomUnitProvider), $"unique mob {generationParameters.uniqueMobId} not found");
+                return null;
+            }
+
             var newUnit = _cloner.CloneObject(uniqueMob);
 
             var info = newUnit.GetComponent<MobInfoComponent>();

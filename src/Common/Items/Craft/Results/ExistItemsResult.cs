@@ -1,6 +1,7 @@
 namespace GarriNix.Common.Items.Craft.Results
 {
     using GarriNix.Attributes;
+    using GarriNix.Common.Items.Component;
     using GarriNix.Common.Items.Enums;
 
     [RegisteredCraftResult]
@@ -26,7 +27,7 @@ namespace GarriNix.Common.Items.Craft.Results
 
         public override string GetDescription()
         {
-            return itemResult.name;
+            return itemResult.GetComponent<DescriptionComponent>()?.description;
         }
 
         public override ItemCount GetResult(IItemsHandler itemsHandler)
