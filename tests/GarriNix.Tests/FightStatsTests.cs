@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using GarriNix.Common.Items;
 using GarriNix.Common.Items.Component;
 using GarriNix.Common.Items.Component.Fight.Passive;
 using GarriNix.Common.Items.Enums;
+using GarriNix.Common.Mobs;
 using GarriNix.Common.Stats;
 using GarriNix.Common.Stats.StatsGeneration;
 using GarriNix.FightSystem.Actions;
@@ -48,6 +50,18 @@ namespace GarriNix.Tests
             Assert.Equal(10, core.GetFightStat(player, StatCategory.MagicDefence, DamageType.None));
         }
         [Fact]
+        public void AStatSetFromAnotherStaysApartFromIt()
+        {
+            var source = FightFixture.BasicStats();
+            var copy = new BasicStats();
+            copy.AddDefault();
+            Assert.True(copy.SetStat(StatCategory.Strength, source.GetStat(StatCategory.Strength)));
+            source.SetStat(StatCategory.Strength, 30.0);
+            source.GetStat(StatCategory.Strength).value.GetModifications()[new Item("ring", ItemCategory.Ring)] = new ModificationValues { pointValue = 5 };
+            Assert.Equal(10, copy.GetValue(StatCategory.Strength));
+        }
+
+        [Fact]
         public void ADamageTypedPassiveCountsForItsTypeOnly()
         {
             var ring = new Item("ring", ItemCategory.Ring) { identifier = "ring" };
@@ -82,6 +96,15 @@ namespace GarriNix.Tests
             Assert.Equal(0, core.GetApplyTimeInMilliseconds(mob, potion));
             potion.AddComponent(new UseComponent { useTimeInSeconds = 1.2509 });
             Assert.Equal(1250, core.GetApplyTimeInMilliseconds(mob, potion));
+
+            // Every mob's hit lands before the hit ends.
+            foreach (var look in Enum.GetValues<MobLookType>())
+            {
+                var unit = FightFixture.MobUnit();
+                unit.GetComponent<MobLookComponent>().mobType = look;
+                var combo = FightFixture.Mob(unit).GetComboInfo();
+                Assert.True(combo.CurrentHitTimeInSeconds <= combo.CurrentHitEndtimeInSeconds, look.ToString());
+            }
         }
 
         [Fact]

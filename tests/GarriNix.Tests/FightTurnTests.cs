@@ -53,6 +53,18 @@ namespace GarriNix.Tests
         }
 
         [Fact]
+        public void NoAttackAgainstNoDefenceDealsNoDamage()
+        {
+            // Strength and Intelligence 0 against Vitality and Intelligence 0, unarmed and with a percentage attack skill.
+            var idol = FightTestDataProvider.GetFireIdol();
+            var core = FightFixture.Core();
+            var player = FightFixture.Player(new List<Item> { idol }, FightFixture.BasicStats(strength: 0, intelligence: 0));
+            var mob = FightFixture.Mob(FightFixture.MobUnit(FightFixture.BasicStats(intelligence: 0, vitality: 0)));
+            foreach (var item in new[] { null, idol })
+                Assert.Equal(0, FightFixture.HealthChange(core.GetItemUseResult(player, new List<IFightable> { mob }, item), "mob"));
+        }
+
+        [Fact]
         public void BlockAndEvasionCancelTheHitAndACritAddsHalfOfIt()
         {
             // Agility 100: crit chance 0.25 (cap), evasion 0.55 (cap), block 0.38 (cap).

@@ -137,12 +137,19 @@ namespace GarriNix.Tests
 
             var turn = core.GetItemUseResult(player, new List<IFightable> { mob }, skill);
             FightFixture.Apply(turn, player, mob);
+            Assert.Equal(DamageType.Fire, hit.fightStatChange.damageType);
 
             // MagicAttack 20 x 1.3 = 26 against MagicDefence 10: 26 x 26 / 36 per hit.
             Assert.Equal(200 - 2 * 26.0 * 26 / 36, FightFixture.Health(mob), 6);
             var effect = Assert.IsType<ActiveOverTimeEffect>(mob.GetOverTimeEffects().effects.Single());
             Assert.Equal(("burn", 4.0), (effect.identificator, effect.durationInSeconds));
             Assert.Equal(200, FightFixture.Health(player));
+
+            // A transform forces Cold on one turn's hits; the hit's own type stays Fire.
+            containers.skillContainers[0].fightComponents.Insert(0, new TransformDamageType
+                { needsToBeUsed = true, useChance = 1, targetDamageTypes = new List<DamageType> { DamageType.Cold } });
+            core.GetItemUseResult(player, new List<IFightable> { mob }, skill);
+            Assert.Equal(DamageType.Fire, hit.fightStatChange.damageType);
         }
 
         static FightSkillContainer Container(string name, FightSkillComponentType type, params FightDataComponent[] components)
@@ -171,9 +178,11 @@ namespace GarriNix.Tests
             var current = player.GetOverTimeEffects().effects.Single();
             Assert.Equal((OverTimeEffectType.Stance, "reposta_di_falcone"), (current.type, current.identificator));
 
-            // Unarmed (PhysicalAttack 20) against PhysicalDefense 10, plus the stance's 30-attack hit.
-            var attack = core.GetItemUseResult(player, new List<IFightable> { mob }, null);
-            Assert.Equal(-(20.0 * 20 / 30 + 30.0 * 30 / 40), FightFixture.HealthChange(attack, "mob"), 6);
+            // Unarmed (PhysicalAttack 20) against PhysicalDefense 10, plus the stance's 30-attack hit, on each target.
+            var other = FightFixture.Mob(FightFixture.MobUnit(id: "other"));
+            var attack = core.GetItemUseResult(player, new List<IFightable> { mob, other }, null);
+            foreach (var target in new[] { "mob", "other" })
+                Assert.Equal(-(20.0 * 20 / 30 + 30.0 * 30 / 40), FightFixture.HealthChange(attack, target), 6);
         }
     }
 }

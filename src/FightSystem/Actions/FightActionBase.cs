@@ -35,6 +35,7 @@ namespace GarriNix.FightSystem.Actions
 		[Preserve]
 		protected FightActionBase(FightActionType fightActionType, ActionContext actionContext)
 		{
+			declaringType = GetType();
 			this.fightActionType = fightActionType;
 			this.actionContext = actionContext;
 		}
@@ -46,6 +47,14 @@ namespace GarriNix.FightSystem.Actions
 		{
 			fightActionType = actionType;
 			actionContext = context;
+		}
+
+		/// <summary>
+		/// A copy to set up for one more target, so that each target's actions keep their own sides.
+		/// </summary>
+		public virtual FightActionBase Copy()
+		{
+			return (FightActionBase)MemberwiseClone();
 		}
 
 		public abstract List<FightActionBase> AllInternalActions();

@@ -489,11 +489,12 @@ namespace GarriNix.FightSystem.Core
                 if (getOnlyPassive && (effect as ActiveOverTimeEffect) != null)
                     continue;
 
-                // Setup changes the effect's own action instances rather than copies. With several
-                // targets, the same objects are set up once per target.
-                foreach (var action in effect.fightActions)
+                // Copies of the effect's actions are set up, so with several targets each target
+                // gets its own.
+                var effectActions = effect.fightActions.Select(a => a.Copy()).ToList();
+                foreach (var action in effectActions)
                     action.Setup(type, context);
-                actions.AddRange(effect.fightActions);
+                actions.AddRange(effectActions);
             }
             
             _logger.Log(GetType(), $"effects of {owner.GetIdentifier()}: " + actions.ToText());

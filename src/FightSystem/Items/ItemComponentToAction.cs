@@ -108,11 +108,10 @@ namespace GarriNix.FightSystem.Items
                     
                 if(skillFightContainer == null)
                 {
-                    // A missing container stops the loop and returns what was gathered so far;
-                    // later identifiers in the list are never processed, unlike stance hits which
-                    // skip and continue.
+                    // A missing container is skipped and the later identifiers are still processed,
+                    // as stance hits do.
                     _logger.Log(typeof(ItemComponentToAction), $"<color=red>failed to get effects on {identificator}</color>");
-                    return result;
+                    continue;
                 }
 
                 result.AddRange(GetActionsFromSkillComponentContainer(skillFightContainer, type, context, isUsed, item));

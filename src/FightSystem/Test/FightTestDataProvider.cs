@@ -652,7 +652,7 @@ public static Item GetFireIdolNew()
                 animatorLayerIndex = 1,
                 hits = new System.Collections.Generic.List<FightComboHit>()
                 {
-                    new FightComboHit(){hitTimingInSeconds = 2.08, hitEndInSeconds  = 1.05, animationIdentifier = "banshee_attack"}
+                    new FightComboHit(){hitTimingInSeconds = 1.05, hitEndInSeconds  = 2.08, animationIdentifier = "banshee_attack"}
                 }
             };
         }

@@ -44,24 +44,27 @@ public class PerformBasicPercentageAttack : FightActionBase
     }
 
     /// <summary>
-    /// A forced damage type on the attacker overrides the configured one. This writes into the
-    /// shared fightStatChange, so the override persists for later calls.
+    /// A forced damage type on the attacker overrides the configured one for this call only.
     /// </summary>
     protected override List<ActionResult> AttackResultDescriptions()
     {
         var employedDamageType = context.GetForcedDamageType(actionContext.attacker);
         var statAffectedDamageType =
             employedDamageType != DamageType.None ? employedDamageType : fightStatChange.damageType;
-        fightStatChange.damageType = statAffectedDamageType;
 
         var defenseValue = context.GetFightableStatWithCurrentDifference(actionContext.defender,
-            StatsStaticInformation.GetDefenseStatForAttackStat(fightStatChange.affectedStat), fightStatChange.damageType);
+            StatsStaticInformation.GetDefenseStatForAttackStat(fightStatChange.affectedStat), statAffectedDamageType);
         _attackValue = context.GetFightableStatWithCurrentDifference(actionContext.attacker,
                            fightStatChange.affectedStat,
-                           fightStatChange.damageType) *
+                           statAffectedDamageType) *
                        fightStatChange.amount;
         // Reduction is attack × attack / (attack + defense). Attack 100 against defense 50 gives
-        // 100 × (1 − 50/150), about 66.7 damage. If both are 0 the division gives NaN.
+        // 100 × (1 − 50/150), about 66.7 damage. If both are 0 there is no damage.
+        if (_attackValue + defenseValue == 0)
+        {
+            return new List<ActionResult>();
+        }
+
         var count = defenseValue / (_attackValue + defenseValue);
         var total = (1 - count) * _attackValue;
         if (Math.Abs(total) < double.Epsilon)

@@ -81,7 +81,12 @@ namespace GarriNix.FightSystem.Actions.Active
 			attackStat += plusDamage;
 			
 			// Damage is attack squared over attack plus defense. With attack 100 and defense 50 it
-			// is 100 * (1 - 50/150) ≈ 66.7.
+			// is 100 * (1 - 50/150) ≈ 66.7. If both are 0 there is no damage.
+			if (attackStat + defenseStat == 0)
+			{
+				return new List<ActionResult>();
+			}
+
 			double damagePercentage = defenseStat / (attackStat + defenseStat); 
 			double damage = (1.0f - damagePercentage) * attackStat;
 			

@@ -62,7 +62,7 @@ namespace GarriNix.FightSystem.Actions.Active
 			}
 			
 			// With damage -40 and amount 0.25 the value is -10, so the attacker loses 10 health as
-			// Pure damage even though the visual type says Heal.
+			// Pure damage, shown as a reflection.
 			double reflectionDamage = damage * amount;
 			
 			
@@ -87,7 +87,7 @@ namespace GarriNix.FightSystem.Actions.Active
 						affectedStat = StatCategory.Health,
 						damageModificator = DamageModificator.None,
 						damageApplyType = DamageApplyType.Pure,
-						visualChangingType = VisualStatChangingType.Heal,
+						visualChangingType = VisualStatChangingType.Reflection,
 						difference = reflectionDamage
 					}
 				}

@@ -47,6 +47,22 @@ namespace GarriNix.FightSystem.Actions.Other
 		}
 
 		/// <summary>
+		/// The hit groups and their inner actions are copied too, since Setup reaches them.
+		/// </summary>
+		public override FightActionBase Copy()
+		{
+			var copy = (ComboActionsContainerAction)base.Copy();
+			copy.fightActions = fightActions.Select(a => new HitFightActionContainer
+			{
+				hitNumber = a.hitNumber,
+				useOnEveryHit = a.useOnEveryHit,
+				type = a.type,
+				fightActions = a.fightActions.Select(b => b.Copy()).ToList()
+			}).ToList();
+			return copy;
+		}
+
+		/// <summary>
 		/// Incoming groups fire on every Nth hit taken, e.g. hitNumber 3 fires on hits 3, 6 and 9.
 		/// A hitNumber of 0 throws DivideByZeroException unless useOnEveryHit already matched.
 		/// </summary>
