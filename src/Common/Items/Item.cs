@@ -57,7 +57,7 @@ namespace GarriNix.Common.Items
 				if ( group == null )
 					return null;
 
-				var availableComponents = components.Where( _ => group.GetGroupTypes().Any( __ => __.IsInstanceOfType( _ ) ) ).ToList();
+				var availableComponents = components.Where( component => group.GetGroupTypes().Any( type => type.IsInstanceOfType( component ) ) ).ToList();
 				group.SetComponents( availableComponents );
 				return group as T;
 			}
@@ -70,7 +70,7 @@ namespace GarriNix.Common.Items
 		public List<ItemComponent> GetComponent( List<Type> typeOfComponents )
 		{
 			// Matches exact runtime types only, so subclasses of a listed type are not returned.
-			return components.Where( a => typeOfComponents.Contains( a.GetType() ) ).Select( a => a ).ToList();
+			return components.Where( a => typeOfComponents.Contains( a.GetType() ) ).ToList();
 		}
 
 		public void RemoveAllComponentsOfType<T>() where T : ItemComponent

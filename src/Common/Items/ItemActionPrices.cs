@@ -33,8 +33,8 @@ namespace GarriNix.Common.Items {
             // Equals 2*max - current: max 10, current 4 gives 10 + 6 = 16.
             var fights = maxNumberOfFights + (maxNumberOfFights - currentNumberOfFights);
             // Only entries in the requested currency count. If none match, the result is empty.
-            var disassemblyPrices2 = disassemblyPrices.Where(a => a.currencyType == currencyType).ToList();
-            return disassemblyPrices2.Select(a => new CurrencyContainer {
+            var pricesInCurrency = disassemblyPrices.Where(a => a.currencyType == currencyType).ToList();
+            return pricesInCurrency.Select(a => new CurrencyContainer {
                 count = (int) System.Math.Round(a.count * fights, System.MidpointRounding.AwayFromZero),
                 currencyType = a.currencyType
             }).ToList();

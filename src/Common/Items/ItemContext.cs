@@ -243,16 +243,16 @@ namespace GarriNix.Common.Items
 		public void StartCraftStage( Item item, int stageNumber, string baseItemId )
 		{
 			var compCraft = item.GetComponent<CraftComponent>();
-			var resultData = itemContextData.CraftDatas.FirstOrDefault(a => a.craftId.Equals(item.identifier));
+			var craftData = itemContextData.CraftDatas.FirstOrDefault(a => a.craftId.Equals(item.identifier));
 
-			if (resultData == null)
+			if (craftData == null)
 			{
-				resultData = new CraftData(item.identifier, compCraft);
-				resultData.baseItemId = baseItemId;
-				itemContextData.CraftDatas.Add(resultData);
+				craftData = new CraftData(item.identifier, compCraft);
+				craftData.baseItemId = baseItemId;
+				itemContextData.CraftDatas.Add(craftData);
 			}
 			
-			resultData.StartStage( stageNumber, itemContextData.Inventory, itemContextData.Pouch, compCraft );
+			craftData.StartStage( stageNumber, itemContextData.Inventory, itemContextData.Pouch, compCraft );
 		}
 
 		public void BoostCraftStage( Item item, int stageNumber )
@@ -260,20 +260,20 @@ namespace GarriNix.Common.Items
 			var compCraft = item.GetComponent<CraftComponent>();
 			// A craft that was not started, or a stage number outside craftStages, throws before
 			// any money is taken.
-			var resultData = itemContextData.CraftDatas.FirstOrDefault( a => a.craftId.Equals( item.identifier ) );
-			if ( resultData == null )
+			var craftData = itemContextData.CraftDatas.FirstOrDefault( a => a.craftId.Equals( item.identifier ) );
+			if ( craftData == null )
 				throw new ItemContextException( "cant boost not started craft stage" );
 			var status = MakeTransaction( compCraft.craftStages[stageNumber].boostPrice, MoneyValueType.Spent );
 			if ( !status )
 				throw new ItemContextException( "error in BoostCraftStage transaction" );
-			resultData.FinishStage( stageNumber );
+			craftData.FinishStage( stageNumber );
 		}
 
 		public void AddMissingItemsForCraft( Item item, int stageNumber )
 		{
 			var compCraft = item.GetComponent<CraftComponent>();
-			var resultAddItem = compCraft.craftStages[stageNumber].GetMissingResources( itemContextData.Inventory );
-			itemContextData.Inventory.AddToInventory( resultAddItem );
+			var missingItems = compCraft.craftStages[stageNumber].GetMissingResources( itemContextData.Inventory );
+			itemContextData.Inventory.AddToInventory( missingItems );
 		}
 
 		public void Equip( Item item, EquipData equipData )

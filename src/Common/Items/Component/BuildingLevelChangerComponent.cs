@@ -78,8 +78,7 @@ namespace GarriNix.Common.Items.Component
 			if (maxLevelSettings == null)
 				return result;
 
-			result = maxLevelSettings.availableFeatures.Where(a => !settingsOnCurrentLevel.availableFeatures.Contains(a)).ToList();
-			return result;
+			return maxLevelSettings.availableFeatures.Where(a => !settingsOnCurrentLevel.availableFeatures.Contains(a)).ToList();
 		}
 
 		/// <summary>

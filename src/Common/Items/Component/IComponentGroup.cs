@@ -17,7 +17,7 @@ namespace GarriNix.Common.Items.Component
         /// A group gathers several component types so that they can be handled together, for
         /// example to build one item description from all of them.
         /// </summary>
-        System.Type[] GetGroupTypes();
+        Type[] GetGroupTypes();
         void SetComponents(List<ItemComponent> components);
         List<ItemComponent> GetComponents();
     }

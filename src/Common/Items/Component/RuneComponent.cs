@@ -35,11 +35,11 @@ namespace GarriNix.Common.Items.Component
 			foreach (var component in itemComponents) {
 				switch (component) {
 					case PassiveFightComponent passiveComponent:
-						FightStatChange passiveFightStatChange = ((PassiveFightComponent)component).fightStatChange;
+						FightStatChange passiveFightStatChange = passiveComponent.fightStatChange;
 						passiveFightStatChange.amount += GetAmountToAdd(passiveFightStatChange);
 						break;
 					case ActiveFightComponent activeComponent:
-						FightStatChange activeFightStatChange = ((ActiveFightComponent)component).fightStatChange;
+						FightStatChange activeFightStatChange = activeComponent.fightStatChange;
 						activeFightStatChange.amount += GetAmountToAdd(activeFightStatChange);
 						break;
 				}

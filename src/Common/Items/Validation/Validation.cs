@@ -16,9 +16,9 @@ namespace GarriNix.Common.Items.Validation
         private readonly GameConfig _gameConfig;
         private readonly ILogger _logger;
 
-        public Validation(ItemContext ic, GameConfig gameConfig, ILogger logger)
+        public Validation(ItemContext itemContext, GameConfig gameConfig, ILogger logger)
         {
-            _itemContext = ic;
+            _itemContext = itemContext;
             _gameConfig = gameConfig;
             _logger = logger;
         }
@@ -63,13 +63,11 @@ namespace GarriNix.Common.Items.Validation
             }
             catch (InvalidCastException e)
             {
-                var errorResult = new ValidationResult()
+                return new ValidationResult()
                 {
                     validationResultCode = ValidationResultCode.Error,
                     message = e.ToString()
                 };
-                validationResult = errorResult;
-                return errorResult;
             }
         }
 
@@ -325,7 +323,7 @@ namespace GarriNix.Common.Items.Validation
             }
 
             if (!canCraft)
-                return new ValidationResult(ValidationResultCode.Error, $"cant start craft");
+                return new ValidationResult(ValidationResultCode.Error, "cant start craft");
 
             return new ValidationResult(ValidationResultCode.Ok);
         }

@@ -48,7 +48,7 @@ namespace GarriNix.Common.Items.Craft.Results
                 new CraftedItemComponent()
                 {
                     baseItemId = this.itemToUpgrade.identifier,
-                    craftDate = DateTime.UtcNow.ToUniversalTime()
+                    craftDate = DateTime.UtcNow
                 });
 
             return new ItemCount(resultItem, 1);

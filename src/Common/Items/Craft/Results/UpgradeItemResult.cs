@@ -22,7 +22,7 @@ namespace GarriNix.Common.Items.Craft.Results
 
         public override ItemCategory GetResultCategory()
         {
-            return this.itemToUpgrade?.category ?? 0;
+            return this.itemToUpgrade?.category ?? ItemCategory.None;
         }
 
         public override string GetName()

@@ -34,7 +34,7 @@ namespace GarriNix.Common.Items.Craft.Results
                 {
                     runeItem = runeItem,
                     baseItemId = itemToUpgrade.identifier,
-                    craftDate = DateTime.UtcNow.ToUniversalTime()
+                    craftDate = DateTime.UtcNow
                 });
 
             return itemCount;
