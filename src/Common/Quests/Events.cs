@@ -66,7 +66,7 @@ namespace GarriNix.Common.Quests
 			rewardId = toCopy.rewardId;
 			chanceOfGenering = toCopy.chanceOfGenering;
 			levelToStart = toCopy.levelToStart;
-			newMobsAppearedInEvent = toCopy.newMobsAppearedInEvent; ;
+			newMobsAppearedInEvent = toCopy.newMobsAppearedInEvent;
 			newMobsRemainsAfterEvent = toCopy.newMobsRemainsAfterEvent;
 			dropWhileProcessing = toCopy.dropWhileProcessing;
 			movieName = toCopy.movieName;

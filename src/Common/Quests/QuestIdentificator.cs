@@ -11,18 +11,18 @@ namespace GarriNix.Common.Quests
 		public string EventTag;
 
 		[Preserve]
-		public QuestIdentificator(TypeOfQuest _type)
+		public QuestIdentificator(TypeOfQuest type)
 		{
-			Type = _type;
+			Type = type;
 			EventTag = string.Empty;
 		}
 
 		/// <summary>
 		/// EventTag may be null, as tagGroupOfContent is null by default.
 		/// </summary>
-		public QuestIdentificator(TypeOfQuest _type, string eventTag)
+		public QuestIdentificator(TypeOfQuest type, string eventTag)
 		{
-			Type = _type;
+			Type = type;
 			EventTag = eventTag;
 		}
 	}

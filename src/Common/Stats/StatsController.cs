@@ -31,8 +31,7 @@ namespace GarriNix.Common.Stats
         /// <see cref="IStatsController.GetStat"/>
         public Stat GetStat(StatCategory category)
         {
-            var ourStat = Stats.FirstOrDefault(stat => stat.statCategory == category);
-            return ourStat;
+            return Stats.FirstOrDefault(stat => stat.statCategory == category);
         }
 
         /// <summary>

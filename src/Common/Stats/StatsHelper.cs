@@ -22,9 +22,7 @@ namespace GarriNix.Common.Stats
 			// Only the basic values of the current fight stats are read; item changes are applied
 			// again in CalculateStat.
 			var basicStats = FightStats.GetCurrentPlayerBasicStats(fightable.GetCurrentFightStats().Stats);
-			var calculatedStat = CalculateStat(stat, basicStats, fightable.GetEquippedItems(), damageType, statsGenerationProvider);
-
-			return calculatedStat;
+			return CalculateStat(stat, basicStats, fightable.GetEquippedItems(), damageType, statsGenerationProvider);
 		}
 
 
@@ -44,7 +42,7 @@ namespace GarriNix.Common.Stats
 
 			// Every derived stat is generated with the StrengthBased role, whatever the unit's
 			// real role is.
-			var allStatsCategories = ((StatCategory[])Enum.GetValues(typeof(StatCategory))).Cast<StatCategory>().ToList();
+			var allStatsCategories = Enum.GetValues(typeof(StatCategory)).Cast<StatCategory>().ToList();
 			foreach (var category in allStatsCategories)
 			{
 				if (category == StatCategory.None || StatsStaticInformation.basicCategories.Contains(category))
@@ -74,8 +72,7 @@ namespace GarriNix.Common.Stats
 			// A basic stat is returned with its item changes and without the generation step.
 			if (StatsStaticInformation.basicCategories.Contains(category))
 			{
-				var findedStat = calculatedBaseStats.GetStat(category);
-				return findedStat;
+				return calculatedBaseStats.GetStat(category);
 			}
 
 			var calculatedStat = new Stat(category, 0) { value = { initialValue = statsGenerationProvider.GenerateStatValue(category, calculatedBaseStats, Stats.StatsGeneration.UnitRole.StrengthBased) } };
@@ -94,7 +91,7 @@ namespace GarriNix.Common.Stats
 
 			foreach (var item in equippedItems)
 			{
-				var components = item.GetComponent<GarriNix.Common.Items.Component.Fight.FightComponentGroup>().GetComponents();
+				var components = item.GetComponent<FightComponentGroup>().GetComponents();
 				if (components == null || components.Count == 0)
 				{
 					continue;
@@ -123,9 +120,8 @@ namespace GarriNix.Common.Stats
 		{
 			var modification = new ModificationValues();
 			foreach (var fightData in components)
-				if (fightData is PassiveFightComponent)
+				if (fightData is PassiveFightComponent passiveSkill)
 				{
-					var passiveSkill = (PassiveFightComponent)fightData;
 					// A change with no damage type applies to every damage type, and a request
 					// with DamageType.None takes changes of every damage type.
 					if (passiveSkill.fightStatChange.affectedStat != statCategory ||

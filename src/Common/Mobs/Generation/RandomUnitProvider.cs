@@ -9,7 +9,6 @@ using GarriNix.Common.Player;
 using GarriNix.Common.Stats;
 using GarriNix.Extension;
 using GarriNix.General;
-using IItemProvider = GarriNix.General.IItemProvider;
 
 namespace GarriNix.Common.Mobs.Generation
 {
@@ -53,18 +52,18 @@ namespace GarriNix.Common.Mobs.Generation
             MobLookType.None,
         };
 
-        public RandomUnitProvider(ProviderParameters parampampam)
+        public RandomUnitProvider(ProviderParameters parameters)
         {
-            _logger = parampampam.logger;
-            _configProvider = parampampam.configProvider;
-            _random = parampampam.random;
-            _randomMobsTemplates = parampampam.randomMobsTemplates;
-            _uniqueMobs = parampampam.uniqueMobs;
-            _cloner = parampampam.cloner;
-            _randomMobItems = parampampam.randomMobItems;
-            _itemProvider = parampampam.itemProvider;
-            _randomCharacterTemplates = parampampam.randomCharacterTemplates;
-            _randomCharacterItems = parampampam.randomCharacterItems;
+            _logger = parameters.logger;
+            _configProvider = parameters.configProvider;
+            _random = parameters.random;
+            _randomMobsTemplates = parameters.randomMobsTemplates;
+            _uniqueMobs = parameters.uniqueMobs;
+            _cloner = parameters.cloner;
+            _randomMobItems = parameters.randomMobItems;
+            _itemProvider = parameters.itemProvider;
+            _randomCharacterTemplates = parameters.randomCharacterTemplates;
+            _randomCharacterItems = parameters.randomCharacterItems;
         }
 
         public MobLookType GetRandomMobLook()
@@ -76,28 +75,25 @@ namespace GarriNix.Common.Mobs.Generation
               .Cast<MobLookType>()
               .Where(look => !_excludedMobLooks.Contains(look))
               .ToArray();
-            var random = allLooks[_random.Next(allLooks.Length)];
-            return random;
+            return allLooks[_random.Next(allLooks.Length)];
         }
 
         public Gender GetRandomGender()
         {
             var allGenders = Enum.GetValues(typeof(Gender))
               .Cast<Gender>()
-              .Where(look => look != Gender.None)
+              .Where(gender => gender != Gender.None)
               .ToArray();
-            var random = allGenders[_random.Next(allGenders.Length)];
-            return random;
+            return allGenders[_random.Next(allGenders.Length)];
         }
 
         public RaceOfHero GetRandomRace()
         {
             var allRaces = Enum.GetValues(typeof(RaceOfHero))
               .Cast<RaceOfHero>()
-              .Where(look => look != RaceOfHero.None)
+              .Where(race => race != RaceOfHero.None)
               .ToArray();
-            var random = allRaces[_random.Next(allRaces.Length)];
-            return random;
+            return allRaces[_random.Next(allRaces.Length)];
         }
 
         public MobTier GetRandomMobTier()
@@ -106,8 +102,7 @@ namespace GarriNix.Common.Mobs.Generation
               .Cast<MobTier>()
               .Where(tier => tier != MobTier.AnyOfTiers && tier != MobTier.None)
               .ToArray();
-            var random = allTiers[_random.Next(allTiers.Length)];
-            return random;
+            return allTiers[_random.Next(allTiers.Length)];
         }
 
         /// <summary>
@@ -389,12 +384,12 @@ namespace GarriNix.Common.Mobs.Generation
         private MobTier GetTierByDifficulty(int difficulty)
         {
             var config = _configProvider.GameConfig.botConfig.randomUnitsConfig;
-            foreach (var pair in config.tiersDifficultyDependencies)
+            foreach (var dependency in config.tiersDifficultyDependencies)
             {
-                if (pair.minDifficulty <= difficulty
-                    && difficulty <= pair.maxDifficulty)
+                if (dependency.minDifficulty <= difficulty
+                    && difficulty <= dependency.maxDifficulty)
                 {
-                    return pair.tier;
+                    return dependency.tier;
                 }
             }
 
@@ -481,10 +476,10 @@ namespace GarriNix.Common.Mobs.Generation
 
         private double GetStatBasicValue(BasicStats basicStats, StatCategory category)
         {
-            var v = basicStats.Stats.FirstOrDefault(a => a.statCategory == category);
-            if (v != null)
+            var stat = basicStats.Stats.FirstOrDefault(a => a.statCategory == category);
+            if (stat != null)
             {
-                return v.GetValue();
+                return stat.GetValue();
             }
 
             _logger.LogError(typeof(RandomUnitProvider), $"can't find stat {category}");

@@ -25,10 +25,10 @@ namespace GarriNix.Common.Rewards.Generation
 
         [Preserve]
         public RandomRewardProvider(
-            HashSet<RandomRewardInfo> randomRewardDatas,
+            HashSet<RandomRewardInfo> randomRewards,
             ILogger logger, Random random)
         {
-            this._randomRewards = randomRewardDatas;
+            this._randomRewards = randomRewards;
             this._logger = logger;
             this._random = random;
         }

@@ -49,8 +49,8 @@ namespace GarriNix.Common.Stats.StatsGeneration
 			var dependentStatContainer = GetDependentStat(config.basicStatsInfo, category);
 			if (dependentStatContainer == null)
 			{
-				var stat1 = basicStats.GetStat(category);
-				if (stat1 == null)
+				var basicStat = basicStats.GetStat(category);
+				if (basicStat == null)
 				{
 					_logger.LogError(GetType(), $"stat {category} not found in basic stats");
 					// Returns 0 after logging, so a missing stat still lets the fight go on.
@@ -86,7 +86,7 @@ namespace GarriNix.Common.Stats.StatsGeneration
 		{
 			foreach (var basicStatsInfo in basicStatsInfos)
 			{
-				var statInfo = basicStatsInfo.dependendStats.FirstOrDefault(__ => __.category == category);
+				var statInfo = basicStatsInfo.dependendStats.FirstOrDefault(a => a.category == category);
 				if (statInfo != null)
 				{
 					return new StatDependencyContainer(statInfo, basicStatsInfo.category);
