@@ -66,12 +66,12 @@ namespace GarriNix.Common.Bot
         /// Turns the direction back once maxDistanceFromStartPoint is reached, and picks a new
         /// random step once back within 0.001 of the start.
         /// </summary>
-        public void RefreshBotData(BotMapConfig botConfig)
+        public void RefreshBotData(BotMapConfig botMapConfig)
         {
             if (!IsAlive) return;
             if (!goingToStartPoint)
             {
-                if (traveledDistance >= botConfig.maxDistanceFromStartPoint)
+                if (traveledDistance >= botMapConfig.maxDistanceFromStartPoint)
                 {
                     goingToStartPoint = true;
                     // Reversing the same vector retraces the outward path, so the counted distance
@@ -92,7 +92,7 @@ namespace GarriNix.Common.Bot
             // A zero-length step is replaced with a random one; that step can itself be zero on
             // some axis.
             if (_vectorToAdd == null || _vectorToAdd.Length() < 0.001f)
-                _vectorToAdd = GenerateRandomVectorToAdd(botConfig.distanceToGoInOneUpdate);
+                _vectorToAdd = GenerateRandomVectorToAdd(botMapConfig.distanceToGoInOneUpdate);
             // traveledDistance adds up step lengths, not the straight-line offset from the start.
             if (goingToStartPoint)
                 traveledDistance -= _vectorToAdd.Length();
@@ -109,9 +109,9 @@ namespace GarriNix.Common.Bot
             var vectorToAdd = new Vector2Extension(0f, 0f);
             var rand = new Random();
             if (rand.Next(100) % 2 == 0)
-                vectorToAdd.X = (float) (rand.Next((int) (-100 * distance), (int) (100 * distance)) / 100f);
+                vectorToAdd.X = rand.Next((int) (-100 * distance), (int) (100 * distance)) / 100f;
             if (rand.Next(100) % 2 == 0)
-                vectorToAdd.Y = (float) (rand.Next((int) (-100 * distance), (int) (100 * distance)) / 100f);
+                vectorToAdd.Y = rand.Next((int) (-100 * distance), (int) (100 * distance)) / 100f;
             return vectorToAdd;
         }
     }

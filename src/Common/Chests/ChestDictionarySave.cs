@@ -14,7 +14,7 @@ namespace GarriNix.Common.Chests
         public DateTime lastRefreshTime;
         public List<ChestInfoSave> chests;
 
-        [GarriNix.Attributes.Preserve]
+        [Preserve]
         public ChestDictionarySave()
         {
             chests = new List<ChestInfoSave>();

@@ -14,21 +14,21 @@ namespace GarriNix.Common.Factions
 			Dictionary<FactionOfHero, double> result = new Dictionary<FactionOfHero, double>();
 			double allWinsAmount = 0;
 			// None and negative values stay out of the total.
-			foreach (KeyValuePair<FactionOfHero, double> winsByDay in winsByFaction)
-				if (winsByDay.Key != FactionOfHero.None)
-					if (winsByDay.Value > 0)
-						allWinsAmount += winsByDay.Value;
+			foreach (KeyValuePair<FactionOfHero, double> factionWins in winsByFaction)
+				if (factionWins.Key != FactionOfHero.None)
+					if (factionWins.Value > 0)
+						allWinsAmount += factionWins.Value;
 
 			// With no positive wins the result is empty, which also avoids dividing by zero.
 			if (allWinsAmount <= 0)
 				return result;
 
 			// None is still given a share, and negative values map to 0.
-			foreach (KeyValuePair<FactionOfHero, double> winsByDay in winsByFaction)
-				if (winsByDay.Value < 0)
-					result.Add(winsByDay.Key, 0);
+			foreach (KeyValuePair<FactionOfHero, double> factionWins in winsByFaction)
+				if (factionWins.Value < 0)
+					result.Add(factionWins.Key, 0);
 				else
-					result.Add(winsByDay.Key, winsByDay.Value / allWinsAmount);
+					result.Add(factionWins.Key, factionWins.Value / allWinsAmount);
 			return result;
 		}
 	}

@@ -47,8 +47,7 @@ namespace GarriNix.Common.Inventory
 
         public string GetPercentageToString()
         {
-            var percent = GetPercentage();
-            return $"{percent}%";
+            return $"{GetPercentage()}%";
         }
 
         /// <summary>

@@ -54,9 +54,7 @@ namespace GarriNix.Common.Portals
 
 		public int DeleteMobById(string uniqueId)
 		{
-			var deletedAmount = portalMobs.RemoveAll(mob => mob.unitGroup.unitsGenerationParameters.Any(a=>string.Equals(a.identificator,uniqueId)));
-
-			return deletedAmount;
+			return portalMobs.RemoveAll(mob => mob.unitGroup.unitsGenerationParameters.Any(a=>string.Equals(a.identificator,uniqueId)));
 		}
 
 

@@ -9,7 +9,7 @@ namespace GarriNix.Common.Portals
 		/// Points rise by fifths and stop at 1.0: ZeroShields gives 0.2, FourShields and up give
 		/// 1.0.
 		/// </summary>
-		public static double CalculateFactionPoints(GarriNix.Common.Portals.MasteringLevel masteringLevel)
+		public static double CalculateFactionPoints(MasteringLevel masteringLevel)
 		{
 			int points = (int) masteringLevel + 1 > 5 ? 5 : (int) masteringLevel + 1;
 			return points / 5.0;

@@ -23,17 +23,17 @@ namespace GarriNix.Common.Shop
 		public static List<CurrencyContainerProgressive> MergeSimilar(List<CurrencyContainerProgressive> containers)
 		{
 			var merged = new List<CurrencyContainerProgressive>();
-			containers.ForEach(_ =>
+			containers.ForEach(container =>
 			{
-				var sameExists = merged.FirstOrDefault(x => x.currencyType == _.currencyType);
+				var sameExists = merged.FirstOrDefault(x => x.currencyType == container.currencyType);
 				if (sameExists != null)
 				{
-					sameExists.progressiveMultiplier += _.progressiveMultiplier;
-					sameExists.count += _.count;
+					sameExists.progressiveMultiplier += container.progressiveMultiplier;
+					sameExists.count += container.count;
 				}
 				else
 				{
-					merged.Add(new CurrencyContainerProgressive { currencyType = _.currencyType, count = _.count, progressiveMultiplier = _.progressiveMultiplier });
+					merged.Add(new CurrencyContainerProgressive { currencyType = container.currencyType, count = container.count, progressiveMultiplier = container.progressiveMultiplier });
 				}
 			});
 			return merged;
