@@ -98,7 +98,7 @@ namespace GarriNix.FightSystem.Combos
 		private FightCombo GetFightableCombo(IFightable fightable)
 		{
 			var weapon = fightable.GetEquippedItems().FirstOrDefault(a =>
-				a.category == Common.Items.Enums.ItemCategory.Weapon);
+				a.category == ItemCategory.Weapon);
 			var weaponTypeComponent = weapon?.GetComponent<WeaponTypeComponent>();
 			// With no weapon or no weapon-type component, the default WieldingType value picks the
 			// combo.
@@ -109,7 +109,7 @@ namespace GarriNix.FightSystem.Combos
 			var mobFightData = fightable as MobFightData;
 			if (mobFightData != null)
 			{
-				object look = mobFightData.GetLookOfFighter();
+				var look = mobFightData.GetLookOfFighter();
 				var mobLook = look as MobLookComponent;
 				if (mobLook != null)
 				{

@@ -32,9 +32,9 @@ namespace GarriNix.FightSystem.Core
 
 		public DamageType GetForcedDamageType(IFightable attacker)
 		{
-			// The first result with a forced type wins, and 0 means none is forced.
-			var r = GetFightableActionsResults(attacker).FirstOrDefault(a => a.statChange != null && a.statChange.forcedDamageType != 0);
-			return r != null ? r.statChange.forcedDamageType : 0;
+			// The first result with a forced type wins, and None means none is forced.
+			var forcingResult = GetFightableActionsResults(attacker).FirstOrDefault(a => a.statChange != null && a.statChange.forcedDamageType != DamageType.None);
+			return forcingResult != null ? forcingResult.statChange.forcedDamageType : DamageType.None;
 		}
 		public double GetActionsHealthDifference(IFightable target)
 		{
@@ -43,7 +43,7 @@ namespace GarriNix.FightSystem.Core
 				.Sum(a => a.statChange.difference);
 		}
 
-		public double GetFightableStatWithCurrentDifference(IFightable target, StatCategory stat, DamageType damageType = 0)
+		public double GetFightableStatWithCurrentDifference(IFightable target, StatCategory stat, DamageType damageType = DamageType.None)
 		{
 			// A stat the fighter lacks counts as 0.
 			var targetStatInitialAmount = target.GetCurrentFightStats().GetStat(stat)?.value.initialValue ?? 0;
@@ -91,7 +91,6 @@ namespace GarriNix.FightSystem.Core
 			if (statDependencies == null)
 				return GetStatDifferenceFromActions(actions, stat, initialAmount, damageType);
 
-			int level = fighter.GetLevel();
 			var basicStats = new BasicStats();
 			basicStats.AddDefault();
 
@@ -110,10 +109,9 @@ namespace GarriNix.FightSystem.Core
 				basicStats.SetStat(key, dependencyStatsBaseValue[key]);
 			}
 
-			var fightStatV = _statsGenerationProvider.GenerateStatValue(stat, basicStats, UnitRole.StrengthBased);
+			var generatedStatValue = _statsGenerationProvider.GenerateStatValue(stat, basicStats, UnitRole.StrengthBased);
 
-			var statDifference = GetStatDifferenceFromActions(actions, stat, fightStatV, damageType);
-			return statDifference;
+			return GetStatDifferenceFromActions(actions, stat, generatedStatValue, damageType);
 		}
 
 		List<FightActionBase> GetAllInternalActions(List<FightActionBase> actions)
@@ -128,18 +126,16 @@ namespace GarriNix.FightSystem.Core
 
 		double GetStatDifferenceFromActions(List<ActionResult> actions, StatCategory stat, double initialAmount, DamageType damageType)
 		{
-			// A damageType of 0 accepts every type. Changes typed None always count.
+			// A damageType of None accepts every type. Changes typed None always count.
 			var statActions = actions.Where(a => a.statChange != null && a.statChange.affectedStat == stat &&
-				(damageType == 0 || damageType == a.statChange.damageType || a.statChange.damageType == DamageType.None)
+				(damageType == DamageType.None || damageType == a.statChange.damageType || a.statChange.damageType == DamageType.None)
 			).ToList();
 			var pointAmt = statActions.Where(a => a.statChange.changeType == ChangeStatType.Point).Sum(a => a.statChange.difference);
 			var percentAmt = statActions.Where(a => a.statChange.changeType == ChangeStatType.Percentage).Sum(a => a.statChange.difference);
 
 			// For example, initial 100, percent changes summing to 0.1 and point changes summing
 			// to 5 give 115. The result is capped at the stat's maximum, with no lower bound.
-			var difference = Math.Min(StatsStaticInformation.MaxStatValue(stat), initialAmount + initialAmount * percentAmt + pointAmt);
-
-			return difference;
+			return Math.Min(StatsStaticInformation.MaxStatValue(stat), initialAmount + initialAmount * percentAmt + pointAmt);
 		}
 	}
 }

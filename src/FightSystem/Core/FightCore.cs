@@ -146,9 +146,9 @@ namespace GarriNix.FightSystem.Core
             var results = new List<ActionResult>();
             // Cooldown and stack changes come first, then the stat cost. Either one can be
             // missing.
-            var intentCost = GetItemSpendResult(author, usedSkillItem);
-            if(intentCost != null)
-                results.Add(intentCost);
+            var spendResult = GetItemSpendResult(author, usedSkillItem);
+            if(spendResult != null)
+                results.Add(spendResult);
 
             var useCost = GetItemUseCostResult(author, usedSkillItem);
             if(useCost != null)
@@ -278,15 +278,15 @@ namespace GarriNix.FightSystem.Core
 
         #endregion
 
-        FightTurnResult GetResultContainter(List<ActionResult> results, FightTurnType type, string usedItem)
+        FightTurnResult GetResultContainter(List<ActionResult> results, FightTurnType type, string usedItemIdentifier)
         {
-            _logger.Log(GetType(), $"{results.ToText()} {type} {usedItem}");
+            _logger.Log(GetType(), $"{results.ToText()} {type} {usedItemIdentifier}");
 
             // Results built with a null context attacker report a null author.
             FightTurnResult result 
                 = new FightTurnResult
                   {
-                      usedItemIdentifier = usedItem,
+                      usedItemIdentifier = usedItemIdentifier,
                       type = type,
                       results = results.Select(a => new ResultContainer
                                                     {
@@ -316,14 +316,14 @@ namespace GarriNix.FightSystem.Core
             var amount = 0;
             // Any item with a CooldownComponent gets its use date stamped with the current UTC
             // time.
-            var countableComponent = item.GetComponent<CooldownComponent>();
-            if (countableComponent != null)
+            var cooldownComponent = item.GetComponent<CooldownComponent>();
+            if (cooldownComponent != null)
                 useDate = DateTime.UtcNow;
 
             // Only potions that carry a CountableComponent lose one from their stack. Other
             // countable items keep their amount.
-            var cooldownComponent = item.GetComponent<CountableComponent>();
-            if (cooldownComponent != null && item.GetCategory() == ItemCategory.Potion)
+            var countableComponent = item.GetComponent<CountableComponent>();
+            if (countableComponent != null && item.GetCategory() == ItemCategory.Potion)
                 amount = -1;
 
             if (useDate == new DateTime() && amount == 0)

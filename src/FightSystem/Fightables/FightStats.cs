@@ -22,8 +22,8 @@ namespace GarriNix.FightSystem.Fightables
 			// Adds one zero-valued stat for each StatCategory, then removes the excluded ones, so
 			// the removal must come after.
 			Stats = new List<Stat>();
-			foreach (var cat in Enum.GetValues(typeof(StatCategory)))
-				Stats.Add(new Stat((StatCategory) Enum.Parse(typeof(StatCategory), cat.ToString()), 0));
+			foreach (StatCategory cat in Enum.GetValues(typeof(StatCategory)))
+				Stats.Add(new Stat(cat, 0));
 			
 			Array.ForEach(_excludedStats, excluded => Stats.RemoveAll(stat => stat.statCategory == excluded));
 		}
@@ -31,7 +31,7 @@ namespace GarriNix.FightSystem.Fightables
 		/// <summary>
 		/// This is static, so it is set before any instance constructor runs.
 		/// </summary>
-		private static readonly StatCategory[] _excludedStats = new StatCategory[1];
+		private static readonly StatCategory[] _excludedStats = { StatCategory.None };
 
 		/// <summary>
 		/// Only changes marked needToSave are applied.
@@ -77,17 +77,17 @@ namespace GarriNix.FightSystem.Fightables
 			var statsWithEquipment = StatsHelper.CalculateAllStats(basicPlayerStats, equippedItems.ToList(), statsGenerationProvider);
 			
 			// Built once so the lazy query runs once, not once per filter below.
-			var hitList = statChanges.ToList();
-			var healthChanges = hitList
+			var changeList = statChanges.ToList();
+			var healthChanges = changeList
 				.Where(statChange => statChange.affectedStat == StatCategory.Health);
 			ChangeHealth(healthChanges, statsWithEquipment);
 
-			var manaChanges = hitList
+			var manaChanges = changeList
 				.Where(statChange => statChange.affectedStat == StatCategory.Mana);
 			ChangeMana(manaChanges, statsWithEquipment);
 
 			// These are applied one by one, with no upper cap.
-			var factRelatedChanges = hitList
+			var factRelatedChanges = changeList
 				.Where(statChange => statChange.affectedStat != StatCategory.Health && statChange.affectedStat != StatCategory.Mana);
 			foreach (var change in factRelatedChanges)
 			{

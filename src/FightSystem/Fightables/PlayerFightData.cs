@@ -1,4 +1,3 @@
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using GarriNix.Attributes;
 using GarriNix.Common.Inventory;

@@ -10,9 +10,8 @@ namespace GarriNix.FightSystem.OvertimeEffects
 	{
 		public static List<OverTimeEffect> GetExpiredOvertimeEffects(IFightable fightable)
 		{
-			List<OverTimeEffect> expiredEffects = fightable.GetOverTimeEffects()
-														   .effects.Where(a => a.Elapsed()).ToList();
-			return expiredEffects;
+			return fightable.GetOverTimeEffects()
+				.effects.Where(a => a.Elapsed()).ToList();
 		}
 
 		public static List<OverTimeEffectUseContainer> GetFightablesOverTimeEffects(List<IFightable> fightables, ILogger logger = null)
