@@ -43,10 +43,10 @@ namespace GarriNix.FightSystem.Actions
 		/// <summary>
 		/// Lets actions made by the parameterless constructor get their type and sides later.
 		/// </summary>
-		public virtual void Setup(FightActionType actionType, ActionContext context)
+		public virtual void Setup(FightActionType actionType, ActionContext actionContext)
 		{
 			fightActionType = actionType;
-			actionContext = context;
+			this.actionContext = actionContext;
 		}
 
 		/// <summary>

@@ -57,11 +57,11 @@ namespace GarriNix.FightSystem.Actions.Active
 				action.actionContext = actionContext;
 				action.fightActionType = fightActionType;
 				
-				if (action is PerformAddActiveOverTimeEffect) 
-					((PerformAddActiveOverTimeEffect)action).durationInSeconds = durationInSeconds;
+				if (action is PerformAddActiveOverTimeEffect activeEffect) 
+					activeEffect.durationInSeconds = durationInSeconds;
 				
-				if (action is PerformAddPassiveOverTimeEffect) 
-					((PerformAddPassiveOverTimeEffect)action).durationInSeconds = durationInSeconds;
+				if (action is PerformAddPassiveOverTimeEffect passiveEffect) 
+					passiveEffect.durationInSeconds = durationInSeconds;
 				
 				// Inner results are gathered through their own GetResultDescriptions, so each
 				// inner action applies its own checks.

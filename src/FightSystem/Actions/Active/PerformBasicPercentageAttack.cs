@@ -65,8 +65,8 @@ public class PerformBasicPercentageAttack : FightActionBase
             return new List<ActionResult>();
         }
 
-        var count = defenseValue / (_attackValue + defenseValue);
-        var total = (1 - count) * _attackValue;
+        var defenseShare = defenseValue / (_attackValue + defenseValue);
+        var total = (1 - defenseShare) * _attackValue;
         if (Math.Abs(total) < double.Epsilon)
         {
             return new List<ActionResult>();
@@ -112,8 +112,8 @@ public class PerformBasicPercentageAttack : FightActionBase
             return new List<ActionResult>();
         }
 
-        var count = defenseValue / (_attackValue + defenseValue);
-        var total = (1 - count) * _attackValue;
+        var defenseShare = defenseValue / (_attackValue + defenseValue);
+        var total = (1 - defenseShare) * _attackValue;
         logger.LogImportant(declaringType,
             String.Format("target: {0} ", actionContext.attacker.GetIdentifier()) +
             String.Format("basic percentage attack {0} ", fightStatChange.affectedStat) +

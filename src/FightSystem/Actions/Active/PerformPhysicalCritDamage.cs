@@ -55,18 +55,18 @@ public class PerformPhysicalCritDamage : FightActionBase
             StatCategory.CriticalHitMultiplierPercentage, DamageType.None);
         // Health differences for damage are negative, so this sum is negative. With -40 and a
         // multiplier of 0.5, the result is -20.
-        var totalCritDamage = context
+        var physicalDamage = context
             .GetFightableActionsResults(actionContext.defender)
             .Select(a => a.statChange)
             .Where(a => a != null && a.damageApplyType == DamageApplyType.Physical && a.affectedStat == StatCategory.Health)
             .Sum(a => a.difference);
         // No physical hit landed, so there is nothing to multiply.
-        if (totalCritDamage == 0)
+        if (physicalDamage == 0)
         {
             return new List<ActionResult>(0);
         }
 
-        var critDamage = totalCritDamage * critMultiplier;
+        var critDamage = physicalDamage * critMultiplier;
         logger.Log(declaringType, string.Format("target: {0} crit damage: {1}", actionContext.defender.GetIdentifier(),
             critDamage));
         if (critDamage == 0)

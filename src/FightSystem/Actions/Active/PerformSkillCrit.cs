@@ -39,13 +39,13 @@ public class PerformSkillCrit : FightActionBase
     /// Nested actions must receive the same type and context as this one, so Setup forwards to each
     /// of them. A null critActions list would throw here.
     /// </summary>
-    public override void Setup(FightActionType actionType, ActionContext context)
+    public override void Setup(FightActionType actionType, ActionContext actionContext)
     {
-        base.Setup(actionType, context);
+        base.Setup(actionType, actionContext);
 
         foreach (var action in critActions)
         {
-            action.Setup(actionType, context);
+            action.Setup(actionType, actionContext);
         }
     }
 

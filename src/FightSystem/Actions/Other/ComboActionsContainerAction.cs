@@ -36,14 +36,14 @@ namespace GarriNix.FightSystem.Actions.Other
 			return new List<DamageApplyType>();
 		}
 
-		public override void Setup(FightActionType actionType, ActionContext context)
+		public override void Setup(FightActionType actionType, ActionContext actionContext)
 		{
 			// Inner actions need the same type and sides, or their results would go to the wrong
 			// fighters.
-			base.Setup(actionType, context);
+			base.Setup(actionType, actionContext);
 			foreach (var fightContainer in fightActions)
 			foreach (var fightAction in fightContainer.fightActions)
-				fightAction.Setup(actionType, context);
+				fightAction.Setup(actionType, actionContext);
 		}
 
 		/// <summary>
@@ -68,7 +68,7 @@ namespace GarriNix.FightSystem.Actions.Other
 		/// </summary>
 		public override List<FightActionBase> AllInternalActions()
 		{
-			var apllActions = fightActions.ToList().Where(a =>
+			var matchingActions = fightActions.Where(a =>
 					a.useOnEveryHit || (a.hitNumber == actionContext.attacker.GetComboInfo().CurrentHitIndex &&
 					                    a.type == HitType.Outcoming) ||
 					((actionContext.defender.GetComboInfo().IncomingHitsCount + 1) % a.hitNumber == 0 &&
@@ -76,7 +76,7 @@ namespace GarriNix.FightSystem.Actions.Other
 				.Select(a => a.fightActions).ToList();
 
 			var resultList = new List<FightActionBase>();
-			foreach (var actions in apllActions) resultList.AddRange(actions);
+			foreach (var actions in matchingActions) resultList.AddRange(actions);
 
 			return resultList;
 		}

@@ -43,12 +43,12 @@ namespace GarriNix.FightSystem.Actions.Other
 		/// Inner actions need the same type and sides, or their results would go to the wrong
 		/// fighters.
 		/// </summary>
-		public override void Setup(FightActionType actionType, ActionContext context)
+		public override void Setup(FightActionType actionType, ActionContext actionContext)
 		{
-			base.Setup(actionType, context);
+			base.Setup(actionType, actionContext);
 			foreach (var fightContainer in fightActions)
 			foreach (var fightAction in fightContainer.fightActions)
-				fightAction.Setup(actionType, context);
+				fightAction.Setup(actionType, actionContext);
 		}
 
 		/// <summary>
@@ -57,12 +57,12 @@ namespace GarriNix.FightSystem.Actions.Other
 		/// </summary>
 		public override List<FightActionBase> AllInternalActions()
 		{
-			var apllActions = fightActions.Where(a => a.hitNumber == hitCount).ToList().Select(a => a.fightActions).ToList();
+			var matchingActions = fightActions.Where(a => a.hitNumber == hitCount).Select(a => a.fightActions).ToList();
 
 			var resultList = new List<FightActionBase>();
-			foreach (var actions in apllActions) resultList.AddRange(actions);
+			foreach (var actions in matchingActions) resultList.AddRange(actions);
 
-			if (apllActions.Count > 0) hitCount++;
+			if (matchingActions.Count > 0) hitCount++;
 
 			return resultList;
 		}
