@@ -34,7 +34,7 @@ namespace GarriNix.FightSystem.Items
 				}
 
 			ItemUseCostComponent useCostComponent =
-				itemToUse.GetComponent<Common.Items.Component.Fight.Active.ItemUseCostComponent>();
+				itemToUse.GetComponent<ItemUseCostComponent>();
 
 			// Usable only when the stat exceeds cost minus one. Cost 10 with stat 9.5 passes,
 			// while stat 9 fails. If the stat is missing, the nullable comparison is false and the
@@ -100,10 +100,10 @@ namespace GarriNix.FightSystem.Items
 				// Percentage amount is a fraction of the matching max stat: amount -0.1 with max
 				// 200 costs 20.
 				case Actions.Result.ChangeStatType.Percentage:
-					double maxMaxHp =
+					double maxStatValue =
 						author.GetCurrentFightStats().GetStat(StatsStaticInformation.GetStatMaxCategory(costComponent.fightStatChange.affectedStat
 																								   )).GetValue();
-					return Math.Abs(costComponent.fightStatChange.amount * maxMaxHp);
+					return Math.Abs(costComponent.fightStatChange.amount * maxStatValue);
 				// Other change types cost nothing, so the cost check passes whenever the stat
 				// exceeds -1.
 				default:

@@ -152,7 +152,7 @@ namespace GarriNix.FightSystem.Items
             if (component.needsToBeUsed && !isUsed) return null;
 
             if (component is PassiveFightComponent passiveFightComponent)
-                return GetPassiveFightComponentActions(type, context, !component.needsToBeUsed | isUsed, passiveFightComponent.fightStatChange);
+                return GetPassiveFightComponentAction(type, context, !component.needsToBeUsed | isUsed, passiveFightComponent.fightStatChange);
             if (component is ActiveFightComponent activeFightComponent)
                 return GetActiveFightComponentAction(type, context, isUsed, activeFightComponent);
             if (component is OvertimeEffectComponent overtimeEffectComponent)
@@ -182,7 +182,7 @@ namespace GarriNix.FightSystem.Items
                 hitNumber = a.hitNumber,
                 type = a.type,
                 useOnEveryHit = a.useOnEveryHit,
-                fightActions =  a.fightComponents.Select(_1 => GetComponentAction(_1, type, context, isUsed, item, info)).ToList()
+                fightActions =  a.fightComponents.Select(component => GetComponentAction(component, type, context, isUsed, item, info)).ToList()
             }));
             
             // The item identifier doubles as the stance identifier, so two stance components on
@@ -229,7 +229,7 @@ namespace GarriNix.FightSystem.Items
                 hits = hitBasedComponent.fightHitComponents.Select(a => new HitFightActionContainer()
                     {
                         hitNumber = a.hitNumber, 
-                        fightActions =  a.fightComponents.Select(_1 => GetComponentAction(_1, type, context, isUsed, item, info)).ToList(),
+                        fightActions =  a.fightComponents.Select(component => GetComponentAction(component, type, context, isUsed, item, info)).ToList(),
                         type = a.hitType,
                         useOnEveryHit = false
                     }
@@ -267,7 +267,7 @@ namespace GarriNix.FightSystem.Items
                 if (overtimeEffect is PassiveOvertimeEffectComponent passiveOvertimeEffectComponent)
                 {
                     var components = passiveOvertimeEffectComponent.fightStatChanges.Select(a =>
-                            GetPassiveFightComponentActions(type, context, isUsed, a)).Where(a => a != null).ToList();
+                            GetPassiveFightComponentAction(type, context, isUsed, a)).Where(a => a != null).ToList();
 
                     // Only Buff passive overtime effects produce an action; any other type falls
                     // through to the log line and returns null.
@@ -384,7 +384,7 @@ namespace GarriNix.FightSystem.Items
         /// <summary>
         /// Only Point and Percentage changes map to actions; any other change type returns null.
         /// </summary>
-        private FightActionBase GetPassiveFightComponentActions(FightActionType type, ActionContext context, bool isUsed, FightStatChange statChange)
+        private FightActionBase GetPassiveFightComponentAction(FightActionType type, ActionContext context, bool isUsed, FightStatChange statChange)
         {
             ChangeStatBase action;
             
@@ -410,12 +410,12 @@ namespace GarriNix.FightSystem.Items
         /// </summary>
         private FightActionBase GetActiveFightComponentAction(FightActionType type, ActionContext context, bool isUsed, ActiveFightComponent component)
         {
-            FightActionBase customAction = null;
+            FightActionBase action = null;
             
             switch (component.actionType)
             {
                 case ComponentFightActionType.BasicAttack:
-                    customAction = new PerformDamage(type, context)
+                    action = new PerformDamage(type, context)
                     {
                         isUsed = isUsed,
                         fightStatChange = component.fightStatChange,
@@ -423,7 +423,7 @@ namespace GarriNix.FightSystem.Items
                     };
                     break;
                 case ComponentFightActionType.ManaRestore:
-                    customAction = new PerformManaRestore(type, context)
+                    action = new PerformManaRestore(type, context)
                     {
                         isUsed = isUsed,
                         fightStatChange = component.fightStatChange,
@@ -431,7 +431,7 @@ namespace GarriNix.FightSystem.Items
                     };
                     break;
                 case ComponentFightActionType.Heal:
-                    customAction = new PerformHealAction(type, context)
+                    action = new PerformHealAction(type, context)
                     {
                         isUsed = isUsed,
                         fightStatChange = component.fightStatChange,
@@ -439,7 +439,7 @@ namespace GarriNix.FightSystem.Items
                     };
                     break;
                 case ComponentFightActionType.BasicPercentageAttack:
-                    customAction = new PerformBasicPercentageAttack(type, context)
+                    action = new PerformBasicPercentageAttack(type, context)
                     {
                         isUsed = isUsed,
                         fightStatChange = component.fightStatChange,
@@ -448,7 +448,7 @@ namespace GarriNix.FightSystem.Items
                     break;
             }
             
-            return customAction;
+            return action;
         }
     }
 }

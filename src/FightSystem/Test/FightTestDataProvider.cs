@@ -128,12 +128,12 @@ public static Item GetFireIdolNew()
         /// </summary>
         public static Item GetTwoHandWeapon()
         {
-            var oneHandSword = new Item("one_hand_sword", ItemCategory.Weapon);
-            oneHandSword.AddComponent(new PassiveFightComponent { needsToBeUsed = false, fightStatChange = new FightStatChange { amount = 8, changeType = ChangeStatType.Point, affectedStat = StatCategory.PhysicalAttack, damageType = DamageType.Physical, visualStatChangingType = VisualStatChangingType.Physical } });
-            oneHandSword.AddComponent(new AppearanceComponent {appearanceIdentificator = "flameberg_14_undine_bone", genderAffectsToMesh = false, raceAffectsToMesh = false, bodyPart = BodyPartName.RightHand, animatorId = "OneHand"});
-            oneHandSword.AddComponent(new ActiveFightComponent {  actionType = ComponentFightActionType.BasicAttack, needsToBeUsed = true, useChance = 1, fightStatChange = new FightStatChange { changeType = ChangeStatType.None, affectedStat = StatCategory.PhysicalAttack, damageType = DamageType.Physical, visualStatChangingType = VisualStatChangingType.Physical, amount = 0} });
-            oneHandSword.AddComponent(new WeaponTypeComponent(WeaponType.Flamberge, WieldingType.TwoHand, WeaponDamageType.None));
-            return oneHandSword;
+            var twoHandWeapon = new Item("one_hand_sword", ItemCategory.Weapon);
+            twoHandWeapon.AddComponent(new PassiveFightComponent { needsToBeUsed = false, fightStatChange = new FightStatChange { amount = 8, changeType = ChangeStatType.Point, affectedStat = StatCategory.PhysicalAttack, damageType = DamageType.Physical, visualStatChangingType = VisualStatChangingType.Physical } });
+            twoHandWeapon.AddComponent(new AppearanceComponent {appearanceIdentificator = "flameberg_14_undine_bone", genderAffectsToMesh = false, raceAffectsToMesh = false, bodyPart = BodyPartName.RightHand, animatorId = "OneHand"});
+            twoHandWeapon.AddComponent(new ActiveFightComponent {  actionType = ComponentFightActionType.BasicAttack, needsToBeUsed = true, useChance = 1, fightStatChange = new FightStatChange { changeType = ChangeStatType.None, affectedStat = StatCategory.PhysicalAttack, damageType = DamageType.Physical, visualStatChangingType = VisualStatChangingType.Physical, amount = 0} });
+            twoHandWeapon.AddComponent(new WeaponTypeComponent(WeaponType.Flamberge, WieldingType.TwoHand, WeaponDamageType.None));
+            return twoHandWeapon;
         }
 
         /// <summary>
@@ -206,24 +206,24 @@ public static Item GetFireIdolNew()
         /// </summary>
         public static Item GetElectricBolt()
         {
-            var idol = new Item("electricbolt", ItemCategory.Skill)
+            var electricBolt = new Item("electricbolt", ItemCategory.Skill)
             {
                 identifier = "electricbolt"
             };
-            idol.AddComponent(new ActiveFightComponent { actionType = ComponentFightActionType.BasicPercentageAttack, needsToBeUsed = true, fightStatChange = new FightStatChange { amount = 1.3, changeType = ChangeStatType.Percentage, affectedStat = StatCategory.MagicAttack, damageType = DamageType.Electric, visualStatChangingType = VisualStatChangingType.Electric } });
-            idol.AddComponent(new ActiveOverTimeEffectComponent { needsToBeUsed = true, identificator = "electric_bolt_shock", type = OverTimeEffectType.Buff, endless = false, repeateRateInSeconds = 1, durationInSeconds = 5, useChance = 1, activeComponent = new ActiveFightComponent { actionType = ComponentFightActionType.BasicPercentageAttack, fightStatChange = new FightStatChange { amount = 0.33, changeType = ChangeStatType.Percentage, affectedStat = StatCategory.MagicAttack, damageType = DamageType.Electric, visualStatChangingType = VisualStatChangingType.Electric } } });
-            idol.AddComponent(new UseComponent() { useTimeInSeconds = 2 });
-            idol.AddComponent(new CooldownComponent() { useRateInSeconds = 2 });
-            idol.AddComponent(new SpritesComponent()
+            electricBolt.AddComponent(new ActiveFightComponent { actionType = ComponentFightActionType.BasicPercentageAttack, needsToBeUsed = true, fightStatChange = new FightStatChange { amount = 1.3, changeType = ChangeStatType.Percentage, affectedStat = StatCategory.MagicAttack, damageType = DamageType.Electric, visualStatChangingType = VisualStatChangingType.Electric } });
+            electricBolt.AddComponent(new ActiveOverTimeEffectComponent { needsToBeUsed = true, identificator = "electric_bolt_shock", type = OverTimeEffectType.Buff, endless = false, repeateRateInSeconds = 1, durationInSeconds = 5, useChance = 1, activeComponent = new ActiveFightComponent { actionType = ComponentFightActionType.BasicPercentageAttack, fightStatChange = new FightStatChange { amount = 0.33, changeType = ChangeStatType.Percentage, affectedStat = StatCategory.MagicAttack, damageType = DamageType.Electric, visualStatChangingType = VisualStatChangingType.Electric } } });
+            electricBolt.AddComponent(new UseComponent() { useTimeInSeconds = 2 });
+            electricBolt.AddComponent(new CooldownComponent() { useRateInSeconds = 2 });
+            electricBolt.AddComponent(new SpritesComponent()
             {
                 sprites = new System.Collections.Generic.List<SpriteUsage>
                 {
                     new SpriteUsage() { spriteUsageType = SpriteUsageType.Fight, spriteId = "electricbolt"},
                 }
             });
-            idol.AddComponent(new TargetableComponent() { targetAmount = 1, targetType = TargetType.Enemy });
-            idol.AddComponent(new ItemUseCostComponent { actionType = ComponentFightActionType.ItemUseCostStatChange, needsToBeUsed = true, fightStatChange = new FightStatChange { amount = -0.25, changeType = ChangeStatType.Percentage, affectedStat = StatCategory.Mana } });
-            idol.AddComponent(new SkillAppearanceComponent()
+            electricBolt.AddComponent(new TargetableComponent() { targetAmount = 1, targetType = TargetType.Enemy });
+            electricBolt.AddComponent(new ItemUseCostComponent { actionType = ComponentFightActionType.ItemUseCostStatChange, needsToBeUsed = true, fightStatChange = new FightStatChange { amount = -0.25, changeType = ChangeStatType.Percentage, affectedStat = StatCategory.Mana } });
+            electricBolt.AddComponent(new SkillAppearanceComponent()
             {
                 appearanceId = "electricbolt",
                 data = new SkillAppearanceData()
@@ -231,7 +231,7 @@ public static Item GetFireIdolNew()
                     projectileVelocity = 1000,
                 }
             });
-            return idol;
+            return electricBolt;
         }
 
         /// <summary>
@@ -434,12 +434,12 @@ public static Item GetFireIdolNew()
         /// </summary>
         public static Item ActiveOvertimeEffectSpell()
         {
-            var idol = new Item("heal_spell", ItemCategory.Skill);
+            var healSpell = new Item("heal_spell", ItemCategory.Skill);
 
             // The heal repeats every 4 seconds for 20 seconds, so 20 / 4 gives up to 5 repeats of
             // 5 Health points. How many of those repeats actually land depends on how the effect
             // runner counts the first and last tick.
-            idol.AddComponent(new ActiveOverTimeEffectComponent
+            healSpell.AddComponent(new ActiveOverTimeEffectComponent
                 {
                     needsToBeUsed = true, 
                     identificator = "timed_heal_effect_id", 
@@ -466,7 +466,7 @@ public static Item GetFireIdolNew()
             // Lowering the cooldown to 20 or less would allow two effects to overlap. AddComponent
             // is chained here because it returns the item, as the GetFrostStar-style builders also
             // rely on.
-            idol.AddComponent(new ItemUseCostComponent 
+            healSpell.AddComponent(new ItemUseCostComponent 
                 { 
                     actionType = ComponentFightActionType.ItemUseCostStatChange, 
                     needsToBeUsed = true,
@@ -476,7 +476,7 @@ public static Item GetFireIdolNew()
                 {
                     useRateInSeconds = 20.1
                 });
-            return idol;
+            return healSpell;
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using GarriNix.Attributes;
 using GarriNix.Common.Statistics;
 using GarriNix.Common.Tunnels;
-using GarriNix.FightSystem.Network.AfterFight;
 using GarriNix.FightSystem.OvertimeEffects;
 
 namespace GarriNix.FightSystem.Network.AfterFight

@@ -25,10 +25,8 @@ namespace GarriNix.FightSystem.Network.AfterFight
 
 		public override string ToString()
 		{
-			var text = $"Result. author:{author}, target:{target}, changed stat:{statChange}, "
-					   + $"effect:{effectChange}, item changes:{itemChange} combo changes: {comboChange} hitBasedEffectsChange{hitBasedEffectsChange}";
-
-			return text;
+			return $"Result. author:{author}, target:{target}, changed stat:{statChange}, "
+				   + $"effect:{effectChange}, item changes:{itemChange} combo changes: {comboChange} hitBasedEffectsChange{hitBasedEffectsChange}";
 		}
 	}
 }

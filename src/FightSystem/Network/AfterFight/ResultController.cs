@@ -83,10 +83,10 @@ namespace GarriNix.FightSystem.Network.AfterFight
 		/// <summary>
 		/// Overwrites any priority already set on the container.
 		/// </summary>
-		public void AddResult(FightTurnResult resultContainer, int priority)
+		public void AddResult(FightTurnResult turnResult, int priority)
 		{
-			resultContainer.priority = priority;
-			turnResults.Add(resultContainer);
+			turnResult.priority = priority;
+			turnResults.Add(turnResult);
 		}
 
 		/// <summary>

@@ -51,21 +51,14 @@ namespace GarriNix.FightSystem.Network.Assistants
 				return result;
 
 			RoomSnapshot previous = null;
-			RoomSnapshot next = null;
 
 			foreach (var roomSnapshot in _roomSnapshots)
 			{
 				if (roomSnapshot.messageAppender.timeStamp < clientsMessageAppender.timeStamp)
 					previous = roomSnapshot;
 				else
-				{
-					next = roomSnapshot;
 					break;
-				}
 			}
-
-			if (previous == null)
-				return null;
 
 			return previous;
 		}
