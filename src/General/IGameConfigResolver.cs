@@ -1,5 +1,3 @@
-using GarriNix.General;
-
 namespace GarriNix.General
 {
     public interface IGameConfigResolver

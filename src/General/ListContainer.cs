@@ -19,9 +19,9 @@ namespace GarriNix.General
             itemList = new List<T>();
         }
 
-        public ListContainer(T items)
+        public ListContainer(T item)
         {
-            itemList = new List<T> { items };
+            itemList = new List<T> { item };
         }
 
         /// <summary>
